@@ -1,0 +1,16 @@
+using System.ComponentModel.Composition;
+using System.NCAS.Applications;
+
+namespace BRIVARA.Applications.Views
+{
+    /// <summary>
+    /// Defines the actions of the view that displays project informatation.
+    /// </summary>
+    public interface IProjectInformationView : IView
+    {
+        /// <summary>
+        /// Places the keyboard focus on the first object in the view that can have keyboard focus.
+        /// </summary>
+        void FocusFirstControl();
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace BRIVARA.Domain {
+    /// <summary>
+    /// Carries no data of its own beyond the shared date and template reference.
+    /// </summary>
+    [Serializable]
+    public class RotationTreeRegeneration : RotationEvent {
+    }
+}

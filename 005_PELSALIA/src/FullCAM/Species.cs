@@ -1,0 +1,93 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.ExceptionServices;
+using PELSALIA.Utilities;
+
+namespace PELSALIA.FullCAM
+{
+	public abstract class Species: IDisposable
+	{
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		internal readonly SpecPointerHandle _spec;
+
+
+		/// <summary>
+		/// Builds the managed wrapper that matches the native species type. A null pointer yields
+		/// null rather than an exception.
+		/// </summary>
+		internal static unsafe Species WrapSpecies(Spec* specBase)
+		{
+			if (specBase == null) return null;
+
+			var speciesType = specBase->speciesType;
+			switch (speciesType)
+			{
+				// Only the forest type is handled here. Any other SpecT value throws, so a new
+				// native species type needs a case added before it can be wrapped.
+				case SpecT.Forest:
+					return new SpeciesForest((SpecF*) specBase);
+				default:
+					throw new Exception("Invalid SpecT enumeration value");
+			}
+		}
+
+
+		/// <summary>
+		/// This casts directly between SpecT and SpeciesTypeEnum. Values outside the native enum
+		/// are not checked in either direction.
+		/// </summary>
+		public unsafe SpeciesTypeEnum SpeciesType
+		{
+			get { return (SpeciesTypeEnum)_spec.op_MemberSelection()->speciesType; }
+			set { _spec.op_MemberSelection()->speciesType = (SpecT)value; }
+		}
+
+
+		public unsafe GrowthModeEnum GrowthMode
+		{
+			get { return (GrowthModeEnum)_spec.op_MemberSelection()->growthMode; }
+			set { _spec.op_MemberSelection()->growthMode = (int)value; }
+		}
+
+
+		public unsafe AgeIndexTypeEnum AgeIndex
+		{
+			get { return (AgeIndexTypeEnum)_spec.op_MemberSelection()->ageIndex; }
+			set { _spec.op_MemberSelection()->ageIndex = (int)value; }
+		}
+
+
+		public void Placeholder()
+		{
+		}
+
+
+		/// <summary>
+		/// The attribute allows corrupted-state exceptions raised while freeing native memory to
+		/// reach this method's handlers. The release runs in a finally block so that it is not
+		/// interrupted by a thread abort.
+		/// </summary>
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose(bool b)
+		{
+			try
+			{
+			}
+			finally
+			{
+				// The handle is disposed only on the explicit Dispose path, not when b is false.
+				if (b)
+				{
+					_spec.Dispose();
+				}
+			}
+		}
+
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}
