@@ -14,9 +14,9 @@ namespace BRIVARA.WebServices.Translators
             switch (from)
             {
                 case BRIVARAService.ExtrapTypeEnum.NearestYr:
-                    return ExtrapolationTypeEnum.Nearest_Year;
+                    return ExtrapolationTypeEnum.NearestYr;
                 case BRIVARAService.ExtrapTypeEnum.AvgYr:
-                    return ExtrapolationTypeEnum.Average_Year;
+                    return ExtrapolationTypeEnum.AvgYr;
                 default:
                     // Any other service value throws instead of guessing a method, so each new
                     // code must be mapped here first.

@@ -13,9 +13,9 @@ namespace BRIVARA.WebServices.Translators
             switch (from)
             {
                 case BRIVARAService.FrFracT.FracConst:
-                    return Domain.ForestFractionTypeEnum.FracConst;
+                    return Domain.ForestFractionTypeEnum.Constant;
                 case BRIVARAService.FrFracT.FracTYF:
-                    return Domain.ForestFractionTypeEnum.FracTYF;
+                    return Domain.ForestFractionTypeEnum.TreeYieldFormula;
             }
             // An unmapped value throws ArgumentOutOfRangeException, which carries the offending
             // value.

@@ -10,9 +10,9 @@ namespace BRIVARA.WebServices.Translators
         {
             switch (from)
             {
-                // Blank maps to None, not to an error.
+                // Blank maps to Blank, not to an error.
                 case BRIVARAService.GrthModeEnum.Blank:
-                    return GrowthModeEnum.None;
+                    return GrowthModeEnum.Blank;
                 case BRIVARAService.GrthModeEnum.Yield:
                     return GrowthModeEnum.Yield;
                 default:
