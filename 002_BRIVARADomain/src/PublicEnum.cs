@@ -119,6 +119,10 @@ namespace BRIVARA.Domain
         DebrCMF = 1,
         FlowCMTreeAtmsFireF = 2,
         FlowCMDebrAtmsFireF = 3,
+        BrivaraCarbonStocks = 4,
+        BrivaraAverageBiomass = 5,
+        BrivaraGrowthRates = 6,
+        TotalMeanAnnualIncrement = 7,
     }
 
     public enum PlantationTypeEnum

@@ -17,7 +17,7 @@ using TmtF = PELSALIA.FullCAM.TmtF;
 using FFrc = PELSALIA.FullCAM.FFrc;
 using Chop = PELSALIA.FullCAM.Chop;
 using Term = PELSALIA.FullCAM.Term;
-using FirF = PELSALIA.FullCAM.FirF;
+using FirF = PELSALIA.FullCAM.FireEvent;
 using Thin = PELSALIA.FullCAM.Thin;
 
 namespace BRIVARA.Simulator
@@ -341,8 +341,8 @@ namespace BRIVARA.Simulator
                 bkdnFracRCodrF  = specf.bkdnFracRCodrF,
                 bkdnFracDFidrF  = specf.bkdnFracDFidrF,
                 bkdnFracRFidrF  = specf.bkdnFracRFidrF,
-                tyf_G           = 10.0,
-                tyf_r           =  1.0,
+                TyfGValue       = 10.0,
+                TyfRValue       =  1.0,
                 atmsFracDDdwdBkdnF = specf.atmsFracDDdwdBkdnF,
                 atmsFracRDdwdBkdnF = specf.atmsFracRDdwdBkdnF,
                 atmsFracDChwdBkdnF = specf.atmsFracDChwdBkdnF,
@@ -362,13 +362,13 @@ namespace BRIVARA.Simulator
 
             // Product settings that are null leave the target's existing values untouched. The
             // same holds for the initial debris and products below.
-            SetProduct(to.fuel, specf.fuel);
-            SetProduct(to.papr, specf.papr);
-            SetProduct(to.pack, specf.pack);
-            SetProduct(to.furn, specf.furn);
-            SetProduct(to.fibr, specf.fibr);
-            SetProduct(to.cons, specf.cons);
-            SetProduct(to.resi, specf.resi);
+            SetProduct(to.FuelProduct, specf.fuel);
+            SetProduct(to.PaperProduct, specf.papr);
+            SetProduct(to.PackagingProduct, specf.pack);
+            SetProduct(to.FurnitureProduct, specf.furn);
+            SetProduct(to.FibreProduct, specf.fibr);
+            SetProduct(to.ConstructionProduct, specf.cons);
+            SetProduct(to.ResidueProduct, specf.resi);
 
             // Each allocation and density series passes its own multTS as the multiplier.
             SetTimeSeries(to.allocStemF,  specf.allocStemF, specf.allocStemF.multTS);
@@ -405,13 +405,13 @@ namespace BRIVARA.Simulator
             // setting as it was.
             switch (from.tOriginTS)
             {
-                case Domain.DateOriginEnum.Harvest:  to.DateOrigin = PELSALIA.FullCAM.DateOriginEnum.Harvest;  break;
-                case Domain.DateOriginEnum.Planting: to.DateOrigin = PELSALIA.FullCAM.DateOriginEnum.Planting; break;
+                case Domain.DateOriginEnum.Calendar: to.DateOrigin = PELSALIA.FullCAM.DateOriginEnum.Calendar; break;
+                case Domain.DateOriginEnum.Sprout:   to.DateOrigin = PELSALIA.FullCAM.DateOriginEnum.Sprout;   break;
             }
             switch (from.tExtrapTS)
             {
-                case Domain.ExtrapolationTypeEnum.ExtendWithEveryYear: to.ExtrapolationMethod = PELSALIA.FullCAM.ExtrapolationMethodEnum.ExtendWithEveryYear; break;
-                case Domain.ExtrapolationTypeEnum.NoExtrapolation:     to.ExtrapolationMethod = PELSALIA.FullCAM.ExtrapolationMethodEnum.NoExtrapolation;     break;
+                case Domain.ExtrapolationTypeEnum.NearestYr: to.ExtrapolationMethod = PELSALIA.FullCAM.ExtrapolationMethodEnum.NearestYear; break;
+                case Domain.ExtrapolationTypeEnum.AvgYr:     to.ExtrapolationMethod = PELSALIA.FullCAM.ExtrapolationMethodEnum.AverageYear; break;
             }
             // The input type is cast by numeric value, so both enums must keep matching member
             // values.
@@ -477,8 +477,8 @@ namespace BRIVARA.Simulator
         {
             switch (from)
             {
-                case Domain.AgeIndexTypeEnum.Bio:      return PELSALIA.FullCAM.AgeIndexTypeEnum.Bio;
-                case Domain.AgeIndexTypeEnum.Physical: return PELSALIA.FullCAM.AgeIndexTypeEnum.Physical;
+                case Domain.AgeIndexTypeEnum.AvgAge:   return PELSALIA.FullCAM.AgeIndexTypeEnum.AvgAge;
+                case Domain.AgeIndexTypeEnum.MaxAge:   return PELSALIA.FullCAM.AgeIndexTypeEnum.MaxAge;
                 default:
                     throw new ArgumentOutOfRangeException("from", from, "Invalid BRIVARA.Domain.AgeIndexTypeEnum");
             }
@@ -488,8 +488,8 @@ namespace BRIVARA.Simulator
         {
             switch (from)
             {
-                case Domain.GrowthModeEnum.Block:   return PELSALIA.FullCAM.GrowthModeEnum.Block;
-                case Domain.GrowthModeEnum.Spatial: return PELSALIA.FullCAM.GrowthModeEnum.Spatial;
+                case Domain.GrowthModeEnum.Blank:   return PELSALIA.FullCAM.GrowthModeEnum.Blank;
+                case Domain.GrowthModeEnum.Yield:   return PELSALIA.FullCAM.GrowthModeEnum.Yield;
                 default:
                     throw new ArgumentOutOfRangeException("from", from, "Invalid BRIVARA.Domain.GrowthModeEnum");
             }
@@ -499,10 +499,10 @@ namespace BRIVARA.Simulator
         {
             switch (from)
             {
-                case Domain.PlantationTypeEnum.Softwood_B20:  return PELSALIA.FullCAM.PlantationTypeEnum.Softwood_B20;
-                case Domain.PlantationTypeEnum.Softwood_Veg:  return PELSALIA.FullCAM.PlantationTypeEnum.Softwood_Veg;
-                case Domain.PlantationTypeEnum.Hardwood_B20:  return PELSALIA.FullCAM.PlantationTypeEnum.Hardwood_B20;
-                case Domain.PlantationTypeEnum.Hardwood_Veg:  return PELSALIA.FullCAM.PlantationTypeEnum.Hardwood_Veg;
+                case Domain.PlantationTypeEnum.Blank:         return PELSALIA.FullCAM.PlantationTypeEnum.Blank;
+                case Domain.PlantationTypeEnum.Other:         return PELSALIA.FullCAM.PlantationTypeEnum.Other;
+                case Domain.PlantationTypeEnum.Softwood:      return PELSALIA.FullCAM.PlantationTypeEnum.Softwood;
+                case Domain.PlantationTypeEnum.Hardwood:      return PELSALIA.FullCAM.PlantationTypeEnum.Hardwood;
                 default:
                     throw new ArgumentOutOfRangeException("from", from, "Invalid BRIVARA.Domain.PlantationTypeEnum");
             }
@@ -512,8 +512,8 @@ namespace BRIVARA.Simulator
         {
             switch (from)
             {
-                case Domain.InitStemTypeEnum.Sapling: return PELSALIA.FullCAM.InitStemTypeEnum.Sapling;
-                case Domain.InitStemTypeEnum.Pole:    return PELSALIA.FullCAM.InitStemTypeEnum.Pole;
+                case Domain.InitStemTypeEnum.Mass:    return PELSALIA.FullCAM.InitStemTypeEnum.Mass;
+                case Domain.InitStemTypeEnum.Volume:  return PELSALIA.FullCAM.InitStemTypeEnum.Volume;
                 default:
                     throw new ArgumentOutOfRangeException("from", from, "Invalid BRIVARA.Domain.InitStemTypeEnum"); 
             }
@@ -523,8 +523,8 @@ namespace BRIVARA.Simulator
         {
             switch (from)
             {
-                case Domain.ForestFractionTypeEnum.Percentage : return PELSALIA.FullCAM.FrFracTypeEnum.Percentage;
-                case Domain.ForestFractionTypeEnum.Constant   : return PELSALIA.FullCAM.FrFracTypeEnum.Constant;
+                case Domain.ForestFractionTypeEnum.TreeYieldFormula : return PELSALIA.FullCAM.FrFracTypeEnum.FracTYF;
+                case Domain.ForestFractionTypeEnum.Constant   : return PELSALIA.FullCAM.FrFracTypeEnum.FracConst;
                 default:
                     throw new ArgumentOutOfRangeException("from", from, "Invalid BRIVARA.Domain.ForestFractionTypeEnum");
             }
@@ -575,8 +575,8 @@ namespace BRIVARA.Simulator
                 bkdnFracRCodrF  = tree.ResistantBreakdown.CoarseDeadRoots,
                 bkdnFracDFidrF  = tree.DecomposableBreakdown.FineDeadRoots,
                 bkdnFracRFidrF  = tree.ResistantBreakdown.FineDeadRoots,
-                tyf_G           = tyf.G,
-                tyf_r           = tyf.r,
+                TyfGValue       = tyf.G,
+                TyfRValue       = tyf.r,
                 atmsFracDDdwdBkdnF = spec.atmsFracDDdwdBkdnF,
                 atmsFracRDdwdBkdnF = spec.atmsFracRDdwdBkdnF,
                 atmsFracDChwdBkdnF = spec.atmsFracDChwdBkdnF,
@@ -594,13 +594,13 @@ namespace BRIVARA.Simulator
                 bkdnSensRainF   = spec.bkdnSensRainF
             };
 
-            SetProduct(to.fuel, spec.fuel);
-            SetProduct(to.papr, spec.papr);
-            SetProduct(to.pack, spec.pack);
-            SetProduct(to.furn, spec.furn);
-            SetProduct(to.fibr, spec.fibr);
-            SetProduct(to.cons, spec.cons);
-            SetProduct(to.resi, spec.resi);
+            SetProduct(to.FuelProduct, spec.fuel);
+            SetProduct(to.PaperProduct, spec.papr);
+            SetProduct(to.PackagingProduct, spec.pack);
+            SetProduct(to.FurnitureProduct, spec.furn);
+            SetProduct(to.FibreProduct, spec.fibr);
+            SetProduct(to.ConstructionProduct, spec.cons);
+            SetProduct(to.ResidueProduct, spec.resi);
 
             // The regime's multipliers are used here instead of each series' own multTS, unlike
             // the initial species.
@@ -849,9 +849,9 @@ namespace BRIVARA.Simulator
 
             SetTimeSeries(plot.Site.ForestProductivity,     _brivaraStand.SiteInfo.ForestProdIx);
             SetTimeSeries(plot.Site.Rainfall,               _brivaraStand.SiteInfo.Rainfall);
-            // The air temperature type is set to Average, to match the average temperature series
+            // The air temperature type is set to Direct, to match the average temperature series
             // supplied on the next line.
-            plot.Site.AirTempType           = PELSALIA.FullCAM.AirTempTypeEnum.Average;
+            plot.Site.AirTempType           = PELSALIA.FullCAM.AirTempTypeEnum.Direct;
             SetTimeSeries(plot.Site.AverageAirTemperature,  _brivaraStand.SiteInfo.AvgAirTemp);
             plot.Site.MaxAbgMF              = _brivaraStand.SiteInfo.MaxAbgMf;
             plot.Site.Area                  = _brivaraStand.ProjectInformation.Area;

@@ -10,6 +10,12 @@ namespace PELSALIA.FullCAM
 		private unsafe global::Chop* _chop;
 
 
+		internal unsafe Chop(global::Chop* chop) : base((global::Event*)chop, true)
+		{
+			_chop = chop;
+		}
+
+
 		/// <summary>
 		/// Event for chopper rolling. The base constructor creates the native event record, and
 		/// this wrapper then views that record as a native Chop struct.
@@ -74,6 +80,12 @@ namespace PELSALIA.FullCAM
 		private unsafe global::Term* _term;
 
 
+		internal unsafe Term(global::Term* term) : base((global::Event*)term, true)
+		{
+			_term = term;
+		}
+
+
 		public unsafe Term()
 			: base(EventTypeEnum.TERM, false)
 		{
@@ -128,6 +140,12 @@ namespace PELSALIA.FullCAM
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private unsafe global::FirF* _firF;
+
+
+		internal unsafe FireEvent(global::FirF* firF) : base((global::Event*)firF, true)
+		{
+			_firF = firF;
+		}
 
 
 		public unsafe FireEvent()
@@ -418,6 +436,12 @@ namespace PELSALIA.FullCAM
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private unsafe global::Thin* _thin;
+
+
+		internal unsafe Thin(global::Thin* thin) : base((global::Event*)thin, true)
+		{
+			_thin = thin;
+		}
 
 
 		/// <summary>

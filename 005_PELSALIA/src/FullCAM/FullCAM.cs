@@ -77,7 +77,7 @@ namespace PELSALIA.FullCAM
         /// construction throws, the block is freed and the exception rethrown; a failed malloc
         /// leaves _doc null.
         /// </summary>
-        protected unsafe void NewBlankDoc(FileT tFile)
+        private protected unsafe void NewBlankDoc(FileT tFile)
         {
             Doc* newDoc = (Doc*)MemOps.malloc(1336);
 			try
@@ -375,6 +375,16 @@ namespace PELSALIA.FullCAM
         internal unsafe MetaData(Meta* meta)
         {
             _meta = meta;
+        }
+        public unsafe string Name
+        {
+            get { return NativeText.Get(_meta->name); }
+            set { NativeText.Set(ref _meta->name, value); }
+        }
+        public unsafe string Notes
+        {
+            get { return NativeText.Get(_meta->notes); }
+            set { NativeText.Set(ref _meta->notes, value); }
         }
     }
 
@@ -796,6 +806,7 @@ namespace PELSALIA.FullCAM
 		public unsafe ValueType EventDate
 		{
 			get{return _event.op_MemberSelection()->eventDate.AsDateTime();}
+			set{_event.op_MemberSelection()->eventDate = ((DateTime)value).AsCalDate();}
 		}
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose(bool b)

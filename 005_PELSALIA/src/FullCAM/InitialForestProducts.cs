@@ -6,7 +6,7 @@ namespace PELSALIA.FullCAM {
     /// Wraps a native initial forest product record by pointer; every property reads and writes
     /// that record directly, so the record must outlive this object.
     /// </summary>
-    public class InitialForestProducts { [DebuggerBrowsable(DebuggerBrowsableState.Never)] protected unsafe InitProdF* _initProdF;
+    public class InitialForestProducts { [DebuggerBrowsable(DebuggerBrowsableState.Never)] private protected unsafe InitProdF* _initProdF;
 
         /// <summary>
         /// The pointer is stored without a copy or null check; a null pointer fails only on the

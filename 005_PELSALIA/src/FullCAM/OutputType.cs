@@ -120,7 +120,23 @@ namespace PELSALIA.FullCAM
         /// <summary>
         /// Debris Outputs - CM x Debr x Atms x Fire x F
         /// </summary>
-        flowCMDebrAtmsFireF = 87
+        flowCMDebrAtmsFireF = 87,
+        /// <summary>
+        /// Total ecosystem carbon, tC/ha
+        /// </summary>
+        FUTr_TotalEcosystemCarbon = 120,
+        /// <summary>
+        /// Above-ground biomass stocks, dmt/ha
+        /// </summary>
+        AvgABGB_BiomassStocks = 121,
+        /// <summary>
+        /// Above-ground biomass growth rates, t/ha/yr
+        /// </summary>
+        AvgABGB_GrowthRates = 122,
+        /// <summary>
+        /// Mean annual increment, m3/ha/yr
+        /// </summary>
+        AvgABGB_MAI = 123
     }
     #endregion
 }

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Runtime.ExceptionServices;
 using PELSALIA.Utilities;
+using PELSALIA.Utilities.Internal;
 
 namespace PELSALIA.FullCAM
 {
@@ -9,6 +10,14 @@ namespace PELSALIA.FullCAM
 	{
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		internal readonly SpecPointerHandle _spec;
+
+		/// <summary>
+		/// wrapped is true when the native species already has an owner, such as a species set.
+		/// </summary>
+		internal unsafe Species(Spec* spec, bool wrapped)
+		{
+			_spec = new SpecPointerHandle(spec, wrapped);
+		}
 
 
 		/// <summary>
@@ -40,6 +49,13 @@ namespace PELSALIA.FullCAM
 		{
 			get { return (SpeciesTypeEnum)_spec.op_MemberSelection()->speciesType; }
 			set { _spec.op_MemberSelection()->speciesType = (SpecT)value; }
+		}
+
+
+		public unsafe string Name
+		{
+			get { return NativeText.Get(_spec.op_MemberSelection()->name); }
+			set { NativeText.Set(ref _spec.op_MemberSelection()->name, value); }
 		}
 
 

@@ -17,6 +17,19 @@ namespace PELSALIA.FullCAM
         private unsafe SpecF* _specF;
 
         /// <summary>
+        /// A new native forest species, owned by this wrapper until a species set takes it.
+        /// </summary>
+        public unsafe SpeciesForest() : base(SpecCreate(SpecT.Forest), false)
+        {
+            _specF = (SpecF*)_spec.Get();
+        }
+
+        internal unsafe SpeciesForest(SpecF* specF) : base((Spec*)specF, true)
+        {
+            _specF = specF;
+        }
+
+        /// <summary>
         /// Stored natively as an int, so any int the native side holds is cast to the enum even if
         /// it matches no named member.
         /// </summary>

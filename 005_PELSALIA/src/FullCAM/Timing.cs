@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 
 namespace PELSALIA.FullCAM {
@@ -10,6 +11,18 @@ namespace PELSALIA.FullCAM {
             _timing = (global::Timing*)timing;
         }
 
+        /// <summary>
+        /// A boxed DateTime, or null while the date is blank.
+        /// </summary>
+        public unsafe ValueType StartDate {
+            get { return _timing->startDate.AsDateTime(); }
+            set { _timing->startDate = ((DateTime)value).AsCalDate(); }
+        }
+
+        public unsafe ValueType EndDate {
+            get { return _timing->endDate.AsDateTime(); }
+            set { _timing->endDate = ((DateTime)value).AsCalDate(); }
+        }
 
     }
 

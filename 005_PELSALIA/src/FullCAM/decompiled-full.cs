@@ -245,6 +245,8 @@ namespace PELSALIA.FullCAM
 	{
 		public static VersionInfo Version => new VersionInfo();
 
+		public unsafe string versEdnStr => new string(Module1.versEdn);
+
 		protected VersionInfo()
 		{
 		}
@@ -285,7 +287,11 @@ namespace PELSALIA.FullCAM
 		TmtF = 12,
 		FFrc = 9,
 		FireEvent = 1,
-		Thin = 0
+		Thin = 0,
+		CHOP = Chop,
+		TERM = Term,
+		FIRF = FireEvent,
+		THIN = Thin
 	}
 
 	public enum ExtrapolationMethodEnum

@@ -45,6 +45,7 @@ namespace PELSALIA.FullCAM {
             // description depends on the document.
             this.name = ToManagedString(Module1.zk(oi));
             this.description = ToManagedString(Module1.zj(doc, (OutT)oi->outType));
+            this.unitNamePlo = ToManagedString(oi->unitNamePlo);
             this.numDecPlaces = oi->numDecPlaces;
             this.colWidth = oi->colWidth;
             this.scaling = (OutputScalingTypeEnum)oi->scaling;
@@ -110,6 +111,10 @@ namespace PELSALIA.FullCAM {
         }
         public unsafe double Min { get { return _out->yMin; } }
         public unsafe double Max { get { return _out->yMax; } }
+        /// <summary>
+        /// The plot unit of the output's type, for example "tC/ha".
+        /// </summary>
+        public string UnitName { get { return Info.unitNamePlo; } }
         /// <summary>
         /// Built fresh on every access, so repeated reads allocate.
         /// </summary>

@@ -6,7 +6,7 @@ namespace PELSALIA.FullCAM {
     /// Wraps a native product fraction record; null maps to the native blank value in both
     /// directions.
     /// </summary>
-    public class Product { [DebuggerBrowsable(DebuggerBrowsableState.Never)] unsafe protected global::Product* _product;
+    public class Product { [DebuggerBrowsable(DebuggerBrowsableState.Never)] unsafe private protected global::Product* _product;
 
         internal unsafe Product(global::Product* product) {
             _product = (global::Product*)product;

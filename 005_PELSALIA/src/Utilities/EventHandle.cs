@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace PELSALIA.Utilities
 {
-    public partial class EventHandle : IDisposable
+    internal partial class EventHandle : IDisposable
     {
         private bool _wrapped;
         private unsafe global::Event* _ptr;

@@ -3,7 +3,7 @@ using System.Runtime.ExceptionServices;
 
 namespace PELSALIA.Utilities
 {
-	public partial class SpecPointerHandle : IDisposable
+	internal partial class SpecPointerHandle : IDisposable
 	{
 		private bool _wrapped;
 		private unsafe Spec* _ptr;

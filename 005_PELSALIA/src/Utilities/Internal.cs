@@ -1,0 +1,40 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Text;
+
+namespace PELSALIA.Utilities.Internal
+{
+    /// <summary>
+    /// Reads and writes the engine's zero-terminated UTF-8 texts. A text set here is owned by the native record it is
+    /// stored in, which frees it with MemOps.deleteArray.
+    /// </summary>
+    internal static unsafe class NativeText
+    {
+        public static string Get(sbyte* text)
+        {
+            if (text == null)
+                return null;
+            sbyte* end = text;
+            while (*end != 0)
+                end++;
+            return Module1.rn(text, (uint)(end - text));
+        }
+
+        public static void Set(ref sbyte* field, string value)
+        {
+            MemOps.deleteArray(field);
+            field = null;
+            if (value == null)
+                return;
+            byte[] bytes = Encoding.UTF8.GetBytes(value);
+            field = (sbyte*)MemOps.malloc(bytes.Length + 1);
+            Marshal.Copy(bytes, 0, (IntPtr)field, bytes.Length);
+            field[bytes.Length] = 0;
+        }
+    }
+}
+
+// Imported by several wrapper files, which need nothing from it.
+namespace DotNetDataConversions
+{
+}
