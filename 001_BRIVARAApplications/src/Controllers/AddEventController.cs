@@ -149,6 +149,15 @@ namespace BRIVARA.Applications.Controllers
                     (rotationEvent as RotationHarvestingThin).PercentBiomassRemoved = 0.1;
                 }
             }
+            else if (regimeEvent is RegimeCoppiceHarvestingThin)
+            {
+                RegimeCoppiceHarvestingThin regimeCoppiceHarvestingThin = regimeEvent as RegimeCoppiceHarvestingThin;
+                rotationEvent = new RotationCoppiceHarvestingThin()
+                {
+                    PercentBiomassRemoved = regimeCoppiceHarvestingThin.FullCAMThin.fracAfctThin.HasValue ?
+                        regimeCoppiceHarvestingThin.FullCAMThin.fracAfctThin.Value : 0
+                };
+            }
             else if (regimeEvent is RegimeTreeLoss)
             {
                 RegimeTreeLoss regimeTreeLoss = regimeEvent as RegimeTreeLoss;
@@ -191,8 +200,8 @@ namespace BRIVARA.Applications.Controllers
             }
             else if (regimeEvent is RegimeTreePlanting)
             {
-                // The managed stocking level is preferred, with the first group as the fallback.
-                StockingLevelGroup stockingLevelGroup = System.Linq.Enumerable.FirstOrDefault(((RegimeTreePlanting)regimeEvent).StockingLevelGroups, g => g.StockingLevel == StockingLevelEnum.Mamanged);
+                // The medium (managed) stocking level is preferred, with the first group as the fallback.
+                StockingLevelGroup stockingLevelGroup = System.Linq.Enumerable.FirstOrDefault(((RegimeTreePlanting)regimeEvent).StockingLevelGroups, g => g.StockingLevel == StockingLevelEnum.Medium);
                 StockingLevelEnum defaultStocking = stockingLevelGroup != null ? stockingLevelGroup.StockingLevel : ((RegimeTreePlanting)regimeEvent).StockingLevelGroups[0].StockingLevel;
 
                 rotationEvent = new RotationTreePlanting()

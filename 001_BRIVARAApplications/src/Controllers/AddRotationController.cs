@@ -143,8 +143,8 @@ namespace BRIVARA.Applications.Controllers
         }
 
         /// <summary>
-        /// Each list is reduced to its None entry. That keeps index 0 filled, which
-        /// ResetSelectedFilters relies on when it falls back.
+        /// Each list is reduced to its None entry (Blank for end products, which have no None).
+        /// That keeps index 0 filled, which ResetSelectedFilters relies on when it falls back.
         /// </summary>
         private void ResetFilters()
         {
@@ -155,7 +155,7 @@ namespace BRIVARA.Applications.Controllers
             _addRotationViewModel.AvailablePostPlantWeedControl.Add(PostPlantWeedControlEnum.None);
 
             _addRotationViewModel.AvailableEndProduct.Clear();
-            _addRotationViewModel.AvailableEndProduct.Add(EndProductEnum.None);
+            _addRotationViewModel.AvailableEndProduct.Add(EndProductEnum.Blank);
         }
 
         /// <summary>

@@ -262,11 +262,11 @@ namespace BRIVARA.Applications.Controllers {
         public bool DeleteUserRotation(Rotation rotation)
         {
             if (_brivaraStand.Management.UserRotations.Count == 0 || rotation == null) return false;
-            // Find the rotations that need the offset reduced by the length of the 
+            // The rotations after the one removed need the offset reduced by the length of the 
             // regime removed (+ 1)
             var offsetAdjustment = rotation.Length + 1;
 
-            foreach (var userRotation in _brivaraStand.Management.UserRotations.Where(r => r.Offset > offsetAdjustment)) {
+            foreach (var userRotation in _brivaraStand.Management.UserRotations.Where(r => r.Offset > rotation.Offset)) {
                 userRotation.Offset -= offsetAdjustment;
             }
 
@@ -366,6 +366,16 @@ namespace BRIVARA.Applications.Controllers {
                 {
                     PercentBiomassRemoved = regimeHarvestingThin.FullCAMThin.fracAfctThin.HasValue
                         ? regimeHarvestingThin.FullCAMThin.fracAfctThin.Value
+                        : 0
+                };
+            }
+            else if (regimeEvent is RegimeCoppiceHarvestingThin)
+            {
+                var regimeCoppiceHarvestingThin = regimeEvent as RegimeCoppiceHarvestingThin;
+                rotationEvent = new RotationCoppiceHarvestingThin
+                {
+                    PercentBiomassRemoved = regimeCoppiceHarvestingThin.FullCAMThin.fracAfctThin.HasValue
+                        ? regimeCoppiceHarvestingThin.FullCAMThin.fracAfctThin.Value
                         : 0
                 };
             }
@@ -472,6 +482,14 @@ namespace BRIVARA.Applications.Controllers {
                 {
                     PercentBiomassRemoved =
                         ((RotationHarvestingThin) originalRotationEvent).PercentBiomassRemoved
+                };
+            }
+            else if (originalRotationEvent is RotationCoppiceHarvestingThin)
+            {
+                rotationEvent = new RotationCoppiceHarvestingThin
+                {
+                    PercentBiomassRemoved =
+                        ((RotationCoppiceHarvestingThin) originalRotationEvent).PercentBiomassRemoved
                 };
             }
             else if (originalRotationEvent is RotationTreeLoss)

@@ -146,10 +146,10 @@ namespace BRIVARA.Applications.ViewModels
             // These values are set as the defaults. The default indicates to the filters
             // to not filter on this property and return all regimes.
             this._filterRegimes = false;
-            // NotSet means no filter on that property. See OnFilter.
-            this._selectedSitePreparation = SitePreparationEnum.NotSet;
-            this._selectedPostPlantWeedControl = PostPlantWeedControlEnum.NotSet;
-            this._selectedEndProduct = EndProductEnum.NotSet;
+            // Blank (not set) means no filter on that property. See OnFilter.
+            this._selectedSitePreparation = SitePreparationEnum.Blank;
+            this._selectedPostPlantWeedControl = PostPlantWeedControlEnum.Blank;
+            this._selectedEndProduct = EndProductEnum.Blank;
 
             this._availableSitePreparation = new ObservableCollection<SitePreparationEnum>();
 
@@ -211,18 +211,18 @@ namespace BRIVARA.Applications.ViewModels
             {
                 // Check each value in the regime against the current selected value in the UI.
                 if ((regime.SitePreparation == this._selectedSitePreparation ||
-                     this._selectedSitePreparation == SitePreparationEnum.NotSet) &&
+                     this._selectedSitePreparation == SitePreparationEnum.Blank) &&
                     (regime.PostPlantWeedControl == _selectedPostPlantWeedControl ||
-                     _selectedPostPlantWeedControl == PostPlantWeedControlEnum.NotSet) &&
+                     _selectedPostPlantWeedControl == PostPlantWeedControlEnum.Blank) &&
                     (regime.EndProduct == _selectedEndProduct ||
-                     _selectedEndProduct == EndProductEnum.NotSet))
+                     _selectedEndProduct == EndProductEnum.Blank))
                 {
                     // Since filtering is enabled return the item only if all values are filtered correctly.
                     return true;
                 }
 
-                // With filtering on, every criterion must match, and a criterion set to NotSet
-                // always matches. Example: SitePreparation set, the other two NotSet, means only
+                // With filtering on, every criterion must match, and a criterion set to Blank
+                // always matches. Example: SitePreparation set, the other two Blank, means only
                 // site preparation is compared.
                 return false;
             }

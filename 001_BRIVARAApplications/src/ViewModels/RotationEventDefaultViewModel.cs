@@ -254,9 +254,9 @@ namespace BRIVARA.Applications.ViewModels
                         //the upper bound is the day before the next rotation
                         var nextRotation = _management.UserRotations.FirstOrDefault(r => r.Offset > _rotation.Offset);
                         // This is the list's first rotation with a larger offset, not necessarily
-                        // the nearest one. For example, a rotation offset of 0 and a next offset
-                        // of 365 give StartDate plus 364 days, the day before the next rotation.
-                        return _management.StartDate.AddDays(nextRotation.Offset - _rotation.Offset - 1).Date;
+                        // the nearest one. For example, a rotation offset of 366 and a next offset
+                        // of 731 give StartDate plus 730 days, the day before the next rotation.
+                        return _management.StartDate.AddDays(nextRotation.Offset - 1).Date;
                     }
 
                     // The last rotation, or one with no later rotation, is bounded 100 years past
