@@ -10,7 +10,9 @@ namespace BRIVARA.Applications.ViewModels
     /// </summary>
     public class SplashScreenViewModel : IDisposable
     {
+        private readonly object _gate = new object();
         private ISplashScreen _view;
+        private bool _disposed;
 
         /// <summary>
         /// Setting the view binds it to this view model, since ISplashScreen is not an IView.
@@ -27,19 +29,37 @@ namespace BRIVARA.Applications.ViewModels
 
         public Dispatcher Dispatcher { get; set; }
 
+        /// <summary>
+        /// Runs on the splash thread; when the view model was disposed before, it only ends that
+        /// thread's dispatcher.
+        /// </summary>
         public void Show()
         {
-            View.Show();
+            lock (_gate)
+            {
+                if (_disposed)
+                {
+                    Dispatcher.BeginInvokeShutdown(DispatcherPriority.Normal);
+                    return;
+                }
+                View.Show();
+            }
         }
 
         /// <summary>
-        /// May be called from any thread: the view is closed on its own dispatcher, which then
-        /// shuts down so the splash thread's loop ends.
+        /// May be called from any thread, even before the splash thread has set the View and the
+        /// Dispatcher (then Show ends the thread): the view is closed on its own dispatcher, which
+        /// then shuts down so the splash thread's loop ends.
         /// </summary>
         public void Dispose()
         {
-            Dispatcher.BeginInvoke(new Action(View.Close));
-            Dispatcher.BeginInvokeShutdown(DispatcherPriority.Normal);
+            lock (_gate)
+            {
+                _disposed = true;
+                if (Dispatcher == null) return;
+                Dispatcher.BeginInvoke(new Action(View.Close));
+                Dispatcher.BeginInvokeShutdown(DispatcherPriority.Normal);
+            }
         }
     }
 }
