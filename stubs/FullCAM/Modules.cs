@@ -25,6 +25,17 @@ namespace PELSALIA.Utilities.Internal
             return p;
         }
 
+        /// <summary>The pointer array itself, or, when all capacity items are used, a copy with room for more.</summary>
+        public static void** Grown(void** items, int count, ref int capacity, int minimum)
+        {
+            if (count < capacity) return items;
+            capacity = Math.Max(minimum, 2 * capacity);
+            void** grown = (void**)malloc(sizeof(void*) * capacity);
+            for (int i = 0; i < count; i++) grown[i] = items[i];
+            free(items);
+            return grown;
+        }
+
         private static void Blank(object boxed)
         {
             foreach (var f in boxed.GetType().GetFields())
@@ -129,15 +140,7 @@ internal static unsafe class Module1
     /// <summary>The set owns the species added to it, and deletes them when they leave it.</summary>
     public static void aam(SpecSet* set, Spec* spec)
     {
-        if (set->count == set->capacity)
-        {
-            int capacity = Math.Max(4, 2 * set->capacity);
-            Spec** items = (Spec**)MemOps.malloc(sizeof(Spec*) * capacity);
-            for (int i = 0; i < set->count; i++) items[i] = set->items[i];
-            MemOps.free(set->items);
-            set->items = items;
-            set->capacity = capacity;
-        }
+        set->items = (Spec**)MemOps.Grown((void**)set->items, set->count, ref set->capacity, 4);
         set->items[set->count++] = spec;
     }
 

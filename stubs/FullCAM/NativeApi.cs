@@ -174,15 +174,7 @@ internal static unsafe partial class NativeApi
     /// <summary>The queue owns the events added to it, and deletes them when they leave it.</summary>
     public static void EventQAdd(EventQ* q, global::Event* e, AddEventModeT mode)
     {
-        if (q->eventN == q->capacity)
-        {
-            int capacity = Math.Max(8, 2 * q->capacity);
-            global::Event** events = (global::Event**)MemOps.malloc(sizeof(global::Event*) * capacity);
-            for (int i = 0; i < q->eventN; i++) events[i] = q->events[i];
-            MemOps.free(q->events);
-            q->events = events;
-            q->capacity = capacity;
-        }
+        q->events = (global::Event**)MemOps.Grown((void**)q->events, q->eventN, ref q->capacity, 8);
         q->events[q->eventN++] = e;
     }
 
@@ -230,8 +222,8 @@ internal static unsafe partial class NativeApi
             w.WriteStartElement("Document");
             w.WriteAttributeString("type", doc->fileType.ToString());
             w.WriteStartElement("Meta");
-            w.WriteAttributeString("name", Str(doc->MetaData->name));
-            w.WriteElementString("Notes", Str(doc->MetaData->notes));
+            w.WriteAttributeString("name", NativeText.Get(doc->MetaData->name));
+            w.WriteElementString("Notes", NativeText.Get(doc->MetaData->notes));
             w.WriteEndElement();
             w.WriteStartElement("Timing");
             w.WriteAttributeString("start", string.Format("{0:yyyy-MM-dd}", doc->timing->startDate.AsDateTime()));
@@ -254,7 +246,7 @@ internal static unsafe partial class NativeApi
             {
                 SpecF* s = (SpecF*)doc->speciesSet->items[i];
                 w.WriteStartElement("Species");
-                w.WriteAttributeString("name", Str(s->name));
+                w.WriteAttributeString("name", NativeText.Get(s->name));
                 w.WriteAttributeString("type", s->speciesType.ToString());
                 Num(w, "tyf_G", s->tyf_G);
                 Num(w, "tyf_r", s->tyf_r);
@@ -271,10 +263,10 @@ internal static unsafe partial class NativeApi
                 global::Event* e = doc->inputEvents->events[i];
                 w.WriteStartElement("Event");
                 w.WriteAttributeString("type", ((EventT)e->tSpec).ToString());
-                w.WriteAttributeString("name", Str(e->name));
+                w.WriteAttributeString("name", NativeText.Get(e->name));
                 w.WriteAttributeString("date", string.Format("{0:yyyy-MM-dd}", e->eventDate.AsDateTime()));
                 w.WriteAttributeString("on", e->on ? "true" : "false");
-                if (e->tSpec == (int)EventT.etPLNF && ((global::PlnF*)e)->replaceSpec != null) w.WriteAttributeString("species", Str(((global::PlnF*)e)->replaceSpec->name));
+                if (e->tSpec == (int)EventT.etPLNF && ((global::PlnF*)e)->replaceSpec != null) w.WriteAttributeString("species", NativeText.Get(((global::PlnF*)e)->replaceSpec->name));
                 if (e->tSpec == (int)EventT.etTHIN) Num(w, "fracAfct", ((global::Thin*)e)->fracAfctThin);
                 if (e->tSpec == (int)EventT.etFIRF) Num(w, "fracAfct", ((global::FirF*)e)->fracAfctFirF);
                 w.WriteEndElement();
@@ -287,14 +279,6 @@ internal static unsafe partial class NativeApi
         DataTransfer.marshMot->data = (IntPtr)MemOps.malloc(bytes.Length);
         Marshal.Copy(bytes, 0, DataTransfer.marshMot->data, bytes.Length);
         DataTransfer.marshMot->dataLength = bytes.Length;
-    }
-
-    private static string Str(sbyte* text)
-    {
-        int length = 0;
-        if (text == null) return null;
-        while (text[length] != 0) length++;
-        return Module1.rn(text, (uint)length);
     }
 
     private static void Num(XmlWriter w, string name, double value)

@@ -1,7 +1,3 @@
-using System;
-using System.Runtime.InteropServices;
-using System.Text;
-
 namespace PELSALIA.Utilities.Internal
 {
     /// <summary>
@@ -23,13 +19,7 @@ namespace PELSALIA.Utilities.Internal
         public static void Set(ref sbyte* field, string value)
         {
             MemOps.deleteArray(field);
-            field = null;
-            if (value == null)
-                return;
-            byte[] bytes = Encoding.UTF8.GetBytes(value);
-            field = (sbyte*)MemOps.malloc(bytes.Length + 1);
-            Marshal.Copy(bytes, 0, (IntPtr)field, bytes.Length);
-            field[bytes.Length] = 0;
+            field = Module1.Text(value);
         }
     }
 }
