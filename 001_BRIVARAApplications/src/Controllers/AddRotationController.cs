@@ -252,8 +252,8 @@ namespace BRIVARA.Applications.Controllers
         /// </summary>
         private void Close()
         {
-            // Both subscriptions are disposed here. Closing the dialog any other way leaves the
-            // handlers attached to the shared service proxy.
+            // Both subscriptions are disposed here. The view takes every way of closing the
+            // dialog through this method, so no handler stays on the shared service proxy.
             if (_getLocationSpeciesRegimesCompletedSubscription != null)
             {
                 _getLocationSpeciesRegimesCompletedSubscription.Dispose();

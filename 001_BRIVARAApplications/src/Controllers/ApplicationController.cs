@@ -132,6 +132,7 @@ namespace BRIVARA.Applications.Controllers
                 _projectInformationController.ProjectInformationViewModel.IsValid &&
                 _managementController.ManagementViewModel.IsValid &&
                 _treeController.TreeListViewModel.IsValid;
+            _shellViewModel.IsValid = _shellViewModel.IsValidProjectManagementTrees;
         }
 
         public void Run()

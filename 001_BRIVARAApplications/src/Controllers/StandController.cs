@@ -201,6 +201,8 @@ namespace BRIVARA.Applications.Controllers {
             var userSpecies = BuildTree(regime.SpeciesReference.Value);
             if (!_brivaraStand.Trees.Contains(userSpecies))
                 _brivaraStand.Trees.Add(userSpecies);
+            else
+                userSpecies = _brivaraStand.Trees.First(t => t.Equals(userSpecies));
 
             var newUserRotation = new RotationForest
             {
@@ -1138,6 +1140,7 @@ namespace BRIVARA.Applications.Controllers {
                 } else if (view is IResultsView) {
                     try {
                         _shellViewModel.BusyText = "Simulating...";
+                        _shellViewModel.IsBusy = true;
 
                         // SimulateStandAsynch
                         _simulationService.SimulateStandAsync(Stand);

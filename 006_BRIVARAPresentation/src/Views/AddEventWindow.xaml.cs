@@ -1,20 +1,28 @@
 using System.ComponentModel.Composition;
 using System.Windows;
+using System.Windows.Input;
+using BRIVARA.Applications.ViewModels;
 using BRIVARA.Applications.Views;
 
 namespace BRIVARA.Presentation.Views
 {
     [Export(typeof(IAddEventView)), PartCreationPolicy(CreationPolicy.NonShared)]
-    public partial class AddEventWindow : Window, IAddEventView
+    public partial class AddEventWindow : DialogWindow, IAddEventView
     {
         public AddEventWindow()
         {
             InitializeComponent();
+            ViewValidation.ReportToViewModel(this);
         }
 
         public void FocusFirstControl()
         {
             firstControl.Focus();
+        }
+
+        protected override ICommand CancelCommand
+        {
+            get { return ((AddEventViewModel)DataContext).CancelCommand; }
         }
 
         public bool? ShowDialog(object owner)

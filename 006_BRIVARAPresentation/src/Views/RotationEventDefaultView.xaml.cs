@@ -25,6 +25,7 @@ namespace BRIVARA.Presentation.Views
         public RotationEventDefaultView()
         {
             InitializeComponent();
+            ViewValidation.ReportToViewModel(this);
         }
 
         public void FocusFirstControl()

@@ -10,6 +10,7 @@ namespace BRIVARA.Presentation.Views
         public RotationPropertiesView()
         {
             InitializeComponent();
+            ViewValidation.ReportToViewModel(this);
         }
     }
 }
