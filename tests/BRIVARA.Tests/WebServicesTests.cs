@@ -86,7 +86,7 @@ namespace BRIVARA.Tests
 
             var regime = Assert.IsType<RegimeForest>(e.Result);
             Assert.IsType<SpecF>(regime.SpeciesReference.Value);
-            Assert.Equal(new[] { typeof(RegimeTreePlanting), typeof(RegimeHarvestingThin), typeof(RegimeClearingThin) }, regime.AvaliableEvents.Select(ev => ev.GetType()));
+            Assert.Equal(new[] { typeof(RegimeTreePlanting), typeof(RegimeHarvestingThin), typeof(RegimeClearingThin), typeof(RegimeCoppiceHarvestingThin), typeof(RegimeChopperRoller), typeof(RegimeFertilization), typeof(RegimeWeedControl) }, regime.AvaliableEvents.Select(ev => ev.GetType()));
             Assert.Equal(new[] { typeof(RotationTreePlanting), typeof(RotationHarvestingThin), typeof(RotationClearingThin) }, regime.DefaultRotation.Select(ev => ev.GetType()));
             Assert.All(regime.DefaultRotation, ev => Assert.Contains(regime.AvaliableEvents, av => av.Id == ev.RegimeEventReference.Id));
             Assert.Equal(StockingLevelEnum.Medium, ((RotationTreePlanting)regime.DefaultRotation[0]).StockingLevel);
