@@ -1,5 +1,4 @@
 using System.ComponentModel.Composition;
-using System.Windows;
 using System.Windows.Input;
 using BRIVARA.Applications.ViewModels;
 using BRIVARA.Applications.Views;
@@ -12,7 +11,6 @@ namespace BRIVARA.Presentation.Views
         public AddEventWindow()
         {
             InitializeComponent();
-            ViewValidation.ReportToViewModel(this);
         }
 
         public void FocusFirstControl()
@@ -23,12 +21,6 @@ namespace BRIVARA.Presentation.Views
         protected override ICommand CancelCommand
         {
             get { return ((AddEventViewModel)DataContext).CancelCommand; }
-        }
-
-        public bool? ShowDialog(object owner)
-        {
-            Owner = owner as Window;
-            return ShowDialog();
         }
     }
 }
