@@ -10,6 +10,7 @@ namespace BRIVARA.Presentation.Views
         public ManagementView()
         {
             InitializeComponent();
+            ViewValidation.ReportToViewModel(this);
         }
 
         public void FocusFirstControl()

@@ -10,6 +10,7 @@ namespace BRIVARA.Presentation.Views
         public ProjectInformationView()
         {
             InitializeComponent();
+            ViewValidation.ReportToViewModel(this);
         }
 
         public void FocusFirstControl()
