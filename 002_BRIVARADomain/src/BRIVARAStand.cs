@@ -120,13 +120,14 @@ namespace BRIVARA.Domain
                 return this._hasChanges;
             }
 
-            // Raises HasChanges on every assignment, even when the value is the same. StandTitle
-            // is not re-raised here.
+            // Raises HasChanges on every assignment, even when the value is the same, and
+            // StandTitle, whose asterisk follows it.
             set
             {
                 this._hasChanges = value;
 
                 this.RaisePropertyChanged("HasChanges");
+                this.RaisePropertyChanged("StandTitle");
             }
         }
 

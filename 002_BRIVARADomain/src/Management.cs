@@ -113,7 +113,9 @@ namespace BRIVARA.Domain
 			set
 			{
 				if (Object.ReferenceEquals(_userRotations, value)) return;
+				_userRotations.CollectionChanged -= UserRotationsCollectionChanged;
 				_userRotations = value;
+				_userRotations.CollectionChanged += UserRotationsCollectionChanged;
 				RaisePropertyChanged("UserRotations");
 			}
 		}

@@ -158,7 +158,7 @@ namespace BRIVARA.Domain {
         /// <summary>
         /// Longitude must be given and lie within 112 to 154 inclusive.
         /// </summary>
-        [Required(ErrorMessageResourceName = "LongitudeMandatory", ErrorMessageResourceType = typeof(Resources)), Range(112, 154, ErrorMessageResourceName = "InvalidLongitude", ErrorMessageResourceType = typeof(Resources))]
+        [Required(ErrorMessageResourceName = "LongitudeMandatory", ErrorMessageResourceType = typeof(Resources)), Range(112d, 154d, ErrorMessageResourceName = "InvalidLongitude", ErrorMessageResourceType = typeof(Resources))]
         public double? Longitude {
             get { return _longitude; }
             set {
@@ -195,7 +195,7 @@ namespace BRIVARA.Domain {
         /// <summary>
         /// Latitude must be given and lie within -44 to -9 inclusive.
         /// </summary>
-        [Required(ErrorMessageResourceName = "LatitudeMandatory", ErrorMessageResourceType = typeof(Resources)), Range(-44, -9, ErrorMessageResourceName = "InvalidLatitude", ErrorMessageResourceType = typeof(Resources))]
+        [Required(ErrorMessageResourceName = "LatitudeMandatory", ErrorMessageResourceType = typeof(Resources)), Range(-44d, -9d, ErrorMessageResourceName = "InvalidLatitude", ErrorMessageResourceType = typeof(Resources))]
         public double? Latitude {
             get { return _latitude; }
             set {

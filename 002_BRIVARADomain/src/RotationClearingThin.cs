@@ -8,7 +8,7 @@ namespace BRIVARA.Domain {
         /// </summary>
         public override bool IsClearing {
             get {
-                if (!RegimeEventReference.HasValue) {
+                if (RegimeEventReference == null || !RegimeEventReference.HasValue) {
                     return true;
                 }
                 var thin = ((RegimeClearingThin)RegimeEventReference.Value).FullCAMThin;

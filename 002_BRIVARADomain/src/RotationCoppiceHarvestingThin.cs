@@ -15,7 +15,7 @@ namespace BRIVARA.Domain {
         /// <summary>
         /// Stored as a fraction, so 0.35 means 35 percent removed.
         /// </summary>
-        [Range(0, 1, ErrorMessageResourceName = "InvalidPercentage", ErrorMessageResourceType = typeof(Resources))]
+        [Range(0d, 1d, ErrorMessageResourceName = "InvalidPercentage", ErrorMessageResourceType = typeof(Resources))]
         public double PercentBiomassRemoved {
             get { return _percentBiomassRemoved; }
             set {
@@ -32,7 +32,7 @@ namespace BRIVARA.Domain {
         public override bool IsClearing {
             get {
                 // No template means no thin model, so the event is reported as not clearing.
-                if (!RegimeEventReference.HasValue) {
+                if (RegimeEventReference == null || !RegimeEventReference.HasValue) {
                     return false;
                 }
                 // The cast assumes the reference holds a coppice harvesting thin template.

@@ -15,7 +15,7 @@ namespace BRIVARA.Domain {
         /// <summary>
         /// Stored as a fraction, so 0.35 means 35 percent removed.
         /// </summary>
-        [Range(0, 1, ErrorMessageResourceName = "InvalidPercentage", ErrorMessageResourceType = typeof(Resources))]
+        [Range(0d, 1d, ErrorMessageResourceName = "InvalidPercentage", ErrorMessageResourceType = typeof(Resources))]
         public double PercentBiomassRemoved {
             get { return _percentBiomassRemoved; }
             set {
@@ -33,7 +33,7 @@ namespace BRIVARA.Domain {
             get {
                 // Without a template there is no thin model to judge by, so the event is not
                 // treated as clearing.
-                if (!RegimeEventReference.HasValue) {
+                if (RegimeEventReference == null || !RegimeEventReference.HasValue) {
                     return false;
                 }
                 // The cast assumes the reference always points at a harvesting thin template.

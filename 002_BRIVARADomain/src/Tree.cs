@@ -37,11 +37,11 @@ namespace BRIVARA.Domain
         #region IEquatable Members
 
         /// <summary>
-        /// Throws NullReferenceException when other or either SpeciesReference is null.
+        /// A null other is not equal; trees without a species reference compare as having a null id.
         /// </summary>
         public bool Equals(Tree other)
         {
-            return this.SpeciesReference.Id == other.SpeciesReference.Id;
+            return other != null && this.SpeciesReference?.Id == other.SpeciesReference?.Id;
         }
 
         public override bool Equals(object obj)
@@ -51,10 +51,9 @@ namespace BRIVARA.Domain
             if (obj == null)
                 return base.Equals(obj);
 
-            // A non-Tree argument throws instead of returning false, so trees should not share a
-            // collection with other types.
+            // A non-Tree argument is not equal.
             if (!(obj is Tree))
-                throw new InvalidCastException("The 'obj' argument is not a Tree obj.");
+                return false;
             else
                 return Equals(obj as Tree);
         }

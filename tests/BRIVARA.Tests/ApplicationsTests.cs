@@ -1,8 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel.Composition;
+using System.ComponentModel.Composition.Hosting;
 using System.ComponentModel.DataAnnotations;
+using System.NCAS.Applications;
 using System.Text;
 using System.Threading.Tasks;
+using BRIVARA.Applications.Controllers;
 using BRIVARA.Applications.Services;
 using BRIVARA.Applications.ViewModels;
 using BRIVARA.Applications.Views;
@@ -13,10 +18,38 @@ namespace BRIVARA.Tests
 {
     public class ApplicationsTests
     {
-        private sealed class View : IRotationEventDefaultView, ITreeView, ITreePropertiesGeneralView, ITreePropertiesDebrisView, ITreeListView
+        [Export(typeof(IRotationEventLimbPruningView)), Export(typeof(IAboutView)), PartCreationPolicy(CreationPolicy.NonShared)]
+        private sealed class View : IRotationEventLimbPruningView, ITreeView, ITreePropertiesGeneralView, ITreePropertiesDebrisView, ITreeListView,
+            IRotationView, IRotationPropertiesView, IRotationEventListView, IAboutView
         {
             public object DataContext { get; set; }
             public void FocusFirstControl() { }
+            public bool? ShowDialog(object owner) { return true; }
+            public void Close() { }
+        }
+
+        // The stand controller and the shell view model hold WPF types, which do not load under Mono; the rotation
+        // controller reaches the stand only through this interface.
+        private sealed class StandController : IStandController
+        {
+            public BRIVARAStand Stand { get; } = new BRIVARAStand();
+            public ObservableCollection<ViewModel> ViewModelList { get; } = new ObservableCollection<ViewModel>();
+            public bool HasChanges { get { return Stand.HasChanges; } }
+            public bool UserCanEdit { get { return true; } }
+            public void Initialize() { throw new NotSupportedException(); }
+            public bool HasUserStandData() { throw new NotSupportedException(); }
+            public void ClearUserDataFromStand() { throw new NotSupportedException(); }
+            public Rotation AddUserRotation(RegimeForest regime, bool BuildEventQueue) { throw new NotSupportedException(); }
+            public bool DeleteLastUserRotation() { throw new NotSupportedException(); }
+            public bool DeleteUserRotation(Rotation rotation) { throw new NotSupportedException(); }
+            public bool CloneUserRotation(Rotation rotation) { throw new NotSupportedException(); }
+            public bool ResetUserRotation(Rotation rotation) { throw new NotSupportedException(); }
+            public void MoveEventWithOffset(Rotation rotation, RotationEvent rotationEvent, DateTime DateNew, DateTime DateOld) { throw new NotSupportedException(); }
+            public bool Save() { throw new NotSupportedException(); }
+            public bool Load() { throw new NotSupportedException(); }
+            public bool LoadFromFile(string fileName) { throw new NotSupportedException(); }
+            public void Shutdown() { }
+            public void ChangeUserEditState() { throw new NotSupportedException(); }
         }
 
         // Three rotations laid out as ManagementController lays them: each starts the day after the
@@ -31,6 +64,15 @@ namespace BRIVARA.Tests
                 management.UserRotations.Add(rotation);
             }
             return management;
+        }
+
+        private static Tree NewTree()
+        {
+            return new Tree
+            {
+                Carbon = new CarbonFractions(), Turnover = new TurnoverFracions(), Resistant = new ResistantFractions(),
+                DecomposableBreakdown = new BreakdownFractions(), ResistantBreakdown = new BreakdownFractions()
+            };
         }
 
         [Fact]
@@ -112,11 +154,7 @@ namespace BRIVARA.Tests
         [Fact]
         public void ATreeViewModelPassesTheEditStateDownAndItsValidityUpToTheTreeList()
         {
-            var tree = new Tree
-            {
-                Carbon = new CarbonFractions(), Turnover = new TurnoverFracions(), Resistant = new ResistantFractions(),
-                DecomposableBreakdown = new BreakdownFractions(), ResistantBreakdown = new BreakdownFractions()
-            };
+            var tree = NewTree();
             var general = new TreePropertiesGeneralViewModel(new View(), tree);
             var debris = new TreePropertiesDebrisViewModel(new View(), tree);
             var treeList = new TreeListViewModel(new View(), new[] { tree });
@@ -128,6 +166,71 @@ namespace BRIVARA.Tests
             Assert.False(treeList.IsValid);
             debris.IsValid = true;
             Assert.True(treeList.IsValid);
+        }
+
+        [Fact]
+        public void TheTreeListFollowsTheValidityOfTheTreesInItAndForgetsTheSelectionWhenCleared()
+        {
+            Func<bool, TreeViewModel> treeViewModel = isValid =>
+            {
+                var tree = NewTree();
+                return new TreeViewModel(new View(), tree, new TreePropertiesGeneralViewModel(new View(), tree), new TreePropertiesDebrisViewModel(new View(), tree) { IsValid = isValid });
+            };
+            var treeList = new TreeListViewModel(new View(), new Tree[0]);
+
+            treeList.TreeViewModels.Add(treeViewModel(true));
+            treeList.TreeViewModels.Add(treeViewModel(false));
+            Assert.False(treeList.IsValid);
+            treeList.TreeViewModels.RemoveAt(1);
+            Assert.True(treeList.IsValid);
+            treeList.TreeViewModels.Add(treeViewModel(false));
+            treeList.TreeViewModels.Clear();
+            Assert.True(treeList.IsValid);
+            Assert.Null(treeList.SelectedTree);
+        }
+
+        [Fact]
+        public void ARotationIsValidOnlyWhileItsCurrentPropertiesAndEventsAre()
+        {
+            var management = new Management();
+            var rotation = new RotationForest { SpeciesTYFInputs = new TreeYieldFormula { G = 10, r = 1 } };
+            var properties = new RotationPropertiesViewModel(new View(), rotation, management) { IsValid = false };
+            var viewModel = new RotationViewModel(new View(), rotation, management, properties, new RotationEventListViewModel(new View(), rotation, management));
+
+            Assert.False(viewModel.IsValid);
+            var replacement = new RotationPropertiesViewModel(new View(), rotation, management);
+            viewModel.RotationPropertiesViewModel = replacement;
+            replacement.IsValid = false;
+            replacement.IsValid = true;
+            Assert.True(viewModel.IsValid);
+        }
+
+        [Fact]
+        public void ClearingARotationsEventsDropsTheirViewModelsFromTheStand()
+        {
+            var container = new CompositionContainer(new TypeCatalog(typeof(View)));
+            var standController = new StandController();
+            var management = standController.Stand.Management;
+            var rotation = new RotationForest { SpeciesTYFInputs = new TreeYieldFormula { G = 10, r = 1 } };
+            var properties = new RotationPropertiesViewModel(new View(), rotation, management);
+            var events = new RotationEventListViewModel(new View(), rotation, management);
+            new RotationController(container, standController, new ManagementController(container, standController, null), management, rotation,
+                                   new RotationViewModel(new View(), rotation, management, properties, events), properties, events);
+
+            rotation.RotationEventCollection.Add(new RotationLimbPruning { Offset = 10 });
+            Assert.Single(standController.ViewModelList);
+            rotation.RotationEventCollection.Clear();
+
+            Assert.Empty(standController.ViewModelList);
+            Assert.Empty(events.RotationEventViewModels);
+        }
+
+        [Fact]
+        public void TheAboutViewModelComesFromTheContainerWithItsView()
+        {
+            var container = new CompositionContainer(new TypeCatalog(typeof(AboutViewModel), typeof(View)));
+
+            Assert.IsType<AboutViewModel>(((IView)container.GetExportedValue<AboutViewModel>().View).DataContext);
         }
     }
 }

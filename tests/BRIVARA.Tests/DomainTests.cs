@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -75,6 +76,51 @@ namespace BRIVARA.Tests
             Assert.Equal("A Stand Name is required.", info["StandName"]);
             Assert.Equal("A latitude value must range between -44 and -9 (Step width 0.01)", info["Latitude"]);
             Assert.Contains("A Project Name is required.", info.Error);
+        }
+
+        [Fact]
+        public void TheStandTitleShowsAnAsteriskWhileThereAreUnsavedChanges()
+        {
+            var stand = new BRIVARAStand();
+            stand.ProjectInformation.StandName = "North Block";
+            stand.HasChanges = false;
+            var titles = new List<string>();
+            stand.PropertyChanged += (sender, e) => { if (e.PropertyName == "StandTitle") titles.Add(stand.StandTitle); };
+
+            stand.Management.EndDate = stand.Management.EndDate.AddYears(1);
+            stand.HasChanges = false;
+
+            Assert.Equal(new[] { "North Block*", "North Block" }, titles.Distinct());
+        }
+
+        [Fact]
+        public void TreesAreEqualWhenTheirSpeciesIdsAre()
+        {
+            var speciesless = new HashSet<Tree> { new Tree { Name = "A" }, new Tree { Name = "B" } };
+
+            Assert.Single(speciesless);
+            Assert.False(new Tree().Equals("Blue gum"));
+            Assert.True(new Tree { SpeciesReference = new ObjectReference<Species, string> { Id = "SP1" } }.Equals((object)new Tree { SpeciesReference = new ObjectReference<Species, string> { Id = "SP1" } }));
+        }
+
+        [Fact]
+        public void RotationsAddedToAnAssignedCollectionAreReported()
+        {
+            var management = new Management { UserRotations = new ObservableCollection<Rotation>() };
+            var changes = new List<string>();
+            management.PropertyChanged += (sender, e) => changes.Add(e.PropertyName);
+
+            management.UserRotations.Add(new RotationForest());
+
+            Assert.Equal(new[] { "UserRotations" }, changes);
+        }
+
+        [Fact]
+        public void AThinWithoutItsRegimeEventIsClearingOnlyWhenItIsAClearingThin()
+        {
+            Assert.True(new RotationClearingThin().IsClearing);
+            Assert.False(new RotationCoppiceHarvestingThin().IsClearing);
+            Assert.False(new RotationHarvestingThin().IsClearing);
         }
 
         [Fact]

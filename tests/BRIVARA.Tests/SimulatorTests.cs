@@ -34,6 +34,15 @@ namespace BRIVARA.Tests
         }
 
         [Fact]
+        public void AnOutputsInfoTellsItsType()
+        {
+            using (var plot = new PELSALIA.FullCAM.PlotDocument())
+            {
+                Assert.Equal(PELSALIA.FullCAM.OutputTypeEnum.AvgABGB_MAI, PELSALIA.FullCAM.OutputInfo.GetOutputInfo(PELSALIA.FullCAM.OutputTypeEnum.AvgABGB_MAI, plot).outputType);
+            }
+        }
+
+        [Fact]
         public void SimulationPlotHoldsTheStandAndItsSpecies()
         {
             string plot = Encoding.UTF8.GetString(new StandSimulator(SampleStand.Build()).GetSimulationPlot());

@@ -62,6 +62,14 @@ namespace BRIVARA.Tests
         }
 
         [Fact]
+        public void GetSiteInfo_SiteWithoutAnInitialSpecies_TranslatesWithNone()
+        {
+            var e = new GetSiteInfoCompletedEventArgs(new BRIVARA.WebServices.BRIVARAService.GetSiteInfoCompletedEventArgs(new object[] { new BRIVARA.WebServices.BRIVARAService.Site() }, null, false, null));
+
+            Assert.Null(e.Result.InitialSpecies);
+        }
+
+        [Fact]
         public async Task GetSiteInfo_PointOutsideEverySite_CarriesTheFault()
         {
             var e = await Completed<GetSiteInfoCompletedEventArgs>(h => _proxy.GetSiteInfoCompleted += h, () => _proxy.GetSiteInfoAsync(0, 0));

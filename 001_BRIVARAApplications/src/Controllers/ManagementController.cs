@@ -519,6 +519,7 @@ namespace BRIVARA.Applications.Controllers
                         // remove RotationEventViewModels
                         _rotationControllers[rot].Detach();
                         _rotationControllers.Remove(rot);
+                        rot.RotationEventCollection.CollectionChanged -= UserRotationsEventsChanged;
                     }
                     break;
 
@@ -534,6 +535,7 @@ namespace BRIVARA.Applications.Controllers
                         // Detach runs for every controller before the dictionaries lose their
                         // references to them.
                         _rotationControllers[rot].Detach();
+                        rot.RotationEventCollection.CollectionChanged -= UserRotationsEventsChanged;
                     }
                     _rotationViewModels.Clear();
                     _rotationPropertiesViewModels.Clear();
@@ -549,8 +551,9 @@ namespace BRIVARA.Applications.Controllers
                     throw new NotSupportedException("This kind of rotation collection change is not supported.");
             }
             // The whole schedule is revalidated after any change, because offsets and the
-            // carried-over tree state depend on all rotations.
+            // carried-over tree state depend on all rotations; the commands depend on the count.
             SetRotationEventQueueErrors();
+            UpdateCommands();
         }
 
         void ManagementViewModelPropertyChanged(object sender, PropertyChangedEventArgs e)

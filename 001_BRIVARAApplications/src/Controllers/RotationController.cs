@@ -261,13 +261,12 @@ namespace BRIVARA.Applications.Controllers {
           }
           break;
         case NotifyCollectionChangedAction.Reset:
-          // The Reset branch walks the current collection contents, so only events still present
-          // at that point are unhooked and detached. Whatever the collection held before the reset
-          // and no longer holds is dropped only by the Clear calls below.
-          foreach (RotationEvent item in _rotation.RotationEventCollection) {
-            RemoveWeakEventListener(_rotationEventViewModels[item], _managementController.RotationEventViewModelPropertyChanged);
-            _rotationEventViewModels[item].Detach();
-            _standController.ViewModelList.Remove(_rotationEventViewModels[item]);
+          // Reset carries no old items and the collection is already empty, so the map is the
+          // record of the view models to unhook and detach before the Clear calls below.
+          foreach (RotationEventDefaultViewModel viewModel in _rotationEventViewModels.Values) {
+            RemoveWeakEventListener(viewModel, _managementController.RotationEventViewModelPropertyChanged);
+            viewModel.Detach();
+            _standController.ViewModelList.Remove(viewModel);
           }
           _rotationEventListViewModel.RotationEventViewModels.Clear();
           _rotationEventViewModels.Clear();

@@ -321,6 +321,8 @@ namespace BRIVARA.Applications.Controllers {
                 (rotationForest).SpeciesTYFInputs.G = ((RegimeForest)rotation.RegimeReference.Value).TreeGrowthProperties.G;
                 (rotationForest).SpeciesTYFInputs.r = ((RegimeForest)rotation.RegimeReference.Value).TreeGrowthProperties.r;
             }
+            else
+                return false;
             rotation.RotationEventCollection.Clear();
             BuildRotationEventQueue(rotation, rotation.RegimeReference.Value);
             return true;
@@ -708,9 +710,10 @@ namespace BRIVARA.Applications.Controllers {
                 } else {
                     var result = _messageService.ShowQuestion(Properties.Resources.SaveBeforeNewQuestion);
 
-                    if (result == true)
-                        Save();
-                    else if (result == null)
+                    if (result == true) {
+                        if (!Save())
+                            return false;
+                    } else if (result == null)
                         return false;
                 }
             }
@@ -913,9 +916,10 @@ namespace BRIVARA.Applications.Controllers {
                 else { 
                     var messageResult = _messageService.ShowQuestion(Properties.Resources.SaveBeforeLoadQuestion);
 
-                    if (messageResult == true)
-                        Save();
-                    else if (messageResult == null)
+                    if (messageResult == true) {
+                        if (!Save())
+                            return false;
+                    } else if (messageResult == null)
                         return false;
                 }
             }
@@ -942,6 +946,9 @@ namespace BRIVARA.Applications.Controllers {
                 }
             } catch (System.ComponentModel.DataAnnotations.ValidationException ex) {
                 _messageService.ShowError(String.Format(CultureInfo.CurrentCulture, "Load Error {0}", ex.Message));
+                return false;
+            } catch (Exception ex) when (ex is XmlException || ex is InvalidOperationException || ex is CryptographicException) {
+                _messageService.ShowError(String.Format(CultureInfo.CurrentCulture, "Load Error {0}", (ex.InnerException ?? ex).Message));
                 return false;
             }
         }

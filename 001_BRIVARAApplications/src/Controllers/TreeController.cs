@@ -59,9 +59,11 @@ namespace BRIVARA.Applications.Controllers
             // Create tree layer view model and add to shell
             var treeListView = _container.GetExportedValue<ITreeListView>();
             // The list view model takes the trees collection directly; per-tree view models are
-            // only created by later Add events.
+            // created by Add events.
             _treeListViewModel = new TreeListViewModel(treeListView, _standController.Stand.Trees);
             _shellViewModel.TreeListView = _treeListViewModel.View as ITreeListView;
+            // Trees the stand already holds get their view models as if just added.
+            TreesCollectionChanged(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, _standController.Stand.Trees.ToList()));
 
             // Selects the first tree, or null when the stand has no trees.
             _treeListViewModel.SelectedTree = _treeListViewModel.Trees.FirstOrDefault();

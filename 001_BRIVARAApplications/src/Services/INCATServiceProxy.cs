@@ -28,12 +28,12 @@ namespace BRIVARA.Applications.Services
         /// </summary>
         ServiceInfo GetServiceInfo();
         void GetServiceInfoAsync();
-        void GetSiteInfoAsync(double lat, double lon);
+        void GetSiteInfoAsync(double lon, double lat);
         /// <summary>
-        /// Returns regimes for one species at a location given by latitude and longitude.
+        /// Returns regimes for one species at a location given by longitude and latitude.
         /// </summary>
-        void GetLocationSpeciesRegimesAsync(double lat, double lon, string speciesId);
-        void GetRegimeDetailsAsync(double lat, double lon, int regimeId);
+        void GetLocationSpeciesRegimesAsync(double lon, double lat, string speciesId);
+        void GetRegimeDetailsAsync(double lon, double lat, int regimeId);
         #endregion
     }
 }

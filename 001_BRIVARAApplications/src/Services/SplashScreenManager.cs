@@ -48,6 +48,7 @@ namespace BRIVARA.Applications.Services
                 t.Start();
                 // The caller gets the view model back before it has a View or Dispatcher.
                 ev.WaitOne();
+                ev.Dispose();
 
                 return vm;
             }

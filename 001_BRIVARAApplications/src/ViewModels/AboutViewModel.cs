@@ -10,6 +10,7 @@ namespace BRIVARA.Applications.ViewModels
     [Export, PartCreationPolicy(CreationPolicy.NonShared)]
     public class AboutViewModel : ViewModel<IAboutView>
     {
+        [ImportingConstructor]
         public AboutViewModel(IAboutView view)
             : base(view)
         {

@@ -148,7 +148,7 @@ namespace BRIVARA.Applications.ViewModels
             {
                 // Valid also requires a downloaded location, so this is false until site info has
                 // been fetched.
-                return _isValid && _projectInformation.Location != null;
+                return _isValid && _projectInformation != null && _projectInformation.Location != null;
             }
             set
             {

@@ -122,14 +122,14 @@ namespace BRIVARA.Applications.ViewModels
             set
             {
                 // A new group is written through to the domain event, which then raises
-                // EventIntensity through the listener.
-                if (ReferenceEquals(_selectedFertilizationLevelGroup, value))
+                // EventIntensity through the listener. A null group (the list cleared its
+                // selection) is ignored, so the view model keeps the domain event's level.
+                if (value == null || ReferenceEquals(_selectedFertilizationLevelGroup, value))
                 {
                     return;
                 }
 
                 _selectedFertilizationLevelGroup = value;
-                // Setting a null group throws here, after the field has already been changed.
                 _rotationFertilization.FertilizationLevel = _selectedFertilizationLevelGroup.FertilizationLevel;
                 RaisePropertyChanged("SelectedFertilizationLevelGroup");
             }

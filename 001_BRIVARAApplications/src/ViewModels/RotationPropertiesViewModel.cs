@@ -153,7 +153,7 @@ namespace BRIVARA.Applications.ViewModels
             if (!x.HasValue && !y.HasValue) return true;
             if (!x.HasValue || !y.HasValue) return false;
 
-            return Math.Abs(x.Value - y.Value) <= double.Epsilon;
+            return Math.Abs(x.Value - y.Value) <= 1e-9;
         }
     }
 }

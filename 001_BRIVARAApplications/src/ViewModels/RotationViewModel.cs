@@ -86,14 +86,15 @@ namespace BRIVARA.Applications.ViewModels
             _rotationPropertiesViewModel = rotationPropertiesViewModel;
             _rotationEventListViewModel = rotationEventListViewModel;
 
-            // Attach event listeners
-            _management.PropertyChanged += Management_PropertyChanged;
+            // Attach event listeners; the long-lived management unit is listened to weakly so it
+            // does not keep discarded rotation view models alive.
+            AddWeakEventListener(_management, Management_PropertyChanged);
             _rotation.PropertyChanged += Rotation_PropertyChanged;
 
             // Child IsValid changes are forwarded into this view model's IsValid.
             _rotationPropertiesViewModel.PropertyChanged += RotationPropertiesViewModel_PropertyChanged;
             _rotationEventListViewModel.PropertyChanged += RotationEventListViewModel_PropertyChanged;
-
+            CalculateIsValidFromChildren();
         }
 
         #region Properties
@@ -119,7 +120,9 @@ namespace BRIVARA.Applications.ViewModels
             set
             {
                 if (_rotationPropertiesViewModel == value) return;
+                _rotationPropertiesViewModel.PropertyChanged -= RotationPropertiesViewModel_PropertyChanged;
                 _rotationPropertiesViewModel = value;
+                _rotationPropertiesViewModel.PropertyChanged += RotationPropertiesViewModel_PropertyChanged;
                 RaisePropertyChanged("RotationPropertiesViewModel");
             }
         }
@@ -130,7 +133,9 @@ namespace BRIVARA.Applications.ViewModels
             set
             {
                 if (_rotationEventListViewModel == value) return;
+                _rotationEventListViewModel.PropertyChanged -= RotationEventListViewModel_PropertyChanged;
                 _rotationEventListViewModel = value;
+                _rotationEventListViewModel.PropertyChanged += RotationEventListViewModel_PropertyChanged;
                 RaisePropertyChanged("RotationEventListViewModel");
             }
         }

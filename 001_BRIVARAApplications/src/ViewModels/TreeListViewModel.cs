@@ -7,6 +7,7 @@ using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.ComponentModel.Composition;
+using System.Linq;
 
 namespace BRIVARA.Applications.ViewModels {
     /// <summary>
@@ -119,6 +120,8 @@ namespace BRIVARA.Applications.ViewModels {
                     foreach (TreeViewModel item in _treeViewModels) {
                         item.PropertyChanged -= TreeViewModelPropertyChanged;
                     }
+                    // No tree view model is left, so no tree stays selected.
+                    this.SelectedTree = null;
 
                     break;
                 }
@@ -128,6 +131,9 @@ namespace BRIVARA.Applications.ViewModels {
                     throw new NotSupportedException("This kind of tree view model collection change is not supported.");
                 }
             }
+
+            // Validity follows the view models now in the collection; an empty one is valid.
+            IsValid = _treeViewModels.All(treeViewModel => treeViewModel.IsValid);
         }
     }
 }

@@ -118,9 +118,9 @@ namespace BRIVARA.Applications.ViewModels {
             if (!x.HasValue && !y.HasValue) return true;
             if (!x.HasValue || !y.HasValue) return false;
 
-            // double.Epsilon is the smallest positive double, so this is in effect an exact
-            // comparison. For example, 0.5 against 0.5000001 reports a change.
-            return Math.Abs(x.Value - y.Value) <= double.Epsilon;
+            // A rounding difference is no change. For example, 0.5 against 0.5000001 still
+            // reports a change.
+            return Math.Abs(x.Value - y.Value) <= 1e-9;
         }
 
         [SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "1", Justification = "Validated with static assert")]

@@ -23,7 +23,7 @@ namespace BRIVARA.WebServices.Translators
                 ForestProdIx = TimeSeriesTranslator.Translate(from.ForestProdIx),
                 Rainfall = TimeSeriesTranslator.Translate(from.Rainfall),
                 AvgAirTemp = TimeSeriesTranslator.Translate(from.AvgAirTemp),
-                InitialSpecies = SpeciesTranslator.Translate(from.InitialSpecies).Value,
+                InitialSpecies = SpeciesTranslator.Translate(from.InitialSpecies)?.Value,
                 AvailableSpecies = SpeciesTranslator.Translate(from.AvailableSpecies),
             };
             return to;

@@ -27,7 +27,9 @@ namespace PELSALIA.FullCAM {
             Module1.aam(this._specSet, item._spec.Release());
         }
         public virtual unsafe bool Remove(Species item) {
-            // Always returns true, even when the species was not in the set.
+            // Returns false, removing nothing, when the species was not in the set.
+            if (!Contains(item))
+                return false;
             Module1.aal(this._specSet, item._spec.Get());
             return true;
         }

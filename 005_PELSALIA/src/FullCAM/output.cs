@@ -35,6 +35,7 @@ namespace PELSALIA.FullCAM {
         public OutputClassEnum outClass;
 
         internal unsafe OutputInfo(Doc* doc, OutInfo* oi) {
+            this.outputType = (OutputTypeEnum)oi->outType;
             this.sortN = oi->sortN;
             this.outClass = (OutputClassEnum)oi->outClass;
             this.outCategory0 = (OutputCategory0Enum)oi->outCategory0;

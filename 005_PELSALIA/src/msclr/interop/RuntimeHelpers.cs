@@ -71,14 +71,15 @@ namespace msclr.interop
         }
 
         /// <summary>
-        /// Frees the unmanaged copy if one was made. The field is not reset afterwards, so a second
-        /// call would free the same block again.
+        /// Frees the unmanaged copy if one was made. The field is reset afterwards, so a second
+        /// call frees nothing.
         /// </summary>
         private void _cleanup()
         {
             if (_ip != IntPtr.Zero)
             {
                 Marshal.FreeHGlobal(_ip);
+                _ip = IntPtr.Zero;
             }
         }
 
@@ -122,6 +123,7 @@ namespace msclr.interop
             if (_ip != IntPtr.Zero)
             {
                 Marshal.FreeBSTR(_ip);
+                _ip = IntPtr.Zero;
             }
         }
 
