@@ -151,11 +151,13 @@ namespace msclr.interop
 
         /// <summary>
         /// Releases the buffer through MemOps.deleteArray, the native array delete, so _ptr must
-        /// have been allocated as a native array.
+        /// have been allocated as a native array. The pointer is cleared, so a second call deletes
+        /// nothing.
         /// </summary>
         private unsafe void _cleanup()
         {
             MemOps.deleteArray(_ptr);
+            _ptr = null;
         }
 
         [HandleProcessCorruptedStateExceptions]
