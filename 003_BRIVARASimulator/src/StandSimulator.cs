@@ -113,13 +113,13 @@ namespace BRIVARA.Simulator
         /// units, or several mass-per-hectare units, collapse to a generic label. Anything else is
         /// a comma list.
         /// </summary>
-        private string AutoYAxisLabel(IEnumerable<PELSALIA.FullCAM.Output> ous)
+        private string AutoYAxisLabel(IEnumerable<PELSALIA.FullCAM.Output> outputs)
         {
             List<string> unitNames  = new List<string>();
             int length              = 0;
             bool elided             = false;
 
-            foreach (PELSALIA.FullCAM.Output o in ous)
+            foreach (PELSALIA.FullCAM.Output o in outputs)
             {
                 string unitName     = o.UnitName;
                 bool unique         = true;
@@ -278,17 +278,17 @@ namespace BRIVARA.Simulator
                 // gets null.
                 if (!plot.IsReady) return null;
 
-                PELSALIA.FullCAM.OutputSet rfc = plot.Simulate();
+                PELSALIA.FullCAM.OutputSet outputs = plot.Simulate();
                 // A null result from the simulation is passed on to the caller as null.
-                if(null == rfc) return null;
+                if(null == outputs) return null;
 
                 rs = new Domain.ResultSet
                 {
                     Title        = _brivaraStand.ProjectInformation.StandName,
-                    YAxisLabel   = AutoYAxisLabel(rfc),
+                    YAxisLabel   = AutoYAxisLabel(outputs),
                     Frequency    = OutputFrequencyEnum.Annual,
-                    StartDate    = (DateTime)rfc.Timing.StartDate,
-                    Outputs      = TranslateOutputSet(rfc)
+                    StartDate    = (DateTime)outputs.Timing.StartDate,
+                    Outputs      = TranslateOutputSet(outputs)
                 };
             }
 
