@@ -880,7 +880,7 @@ namespace BRIVARA.Simulator
                     // (1)", "Name (2)" and so on. The tree data comes from the rotation's species
                     // reference, while the breakdown and product settings come from the matched
                     // SpecF.
-                    SpeciesForest sf = CreateRotationSpecies(rot.UserSpeciesReference.Value, specf, rf.SpeciesTYFInputs, regf.TreeGrowthProperties.Multipliers, speciesN++) as SpeciesForest;
+                    Species sf = CreateRotationSpecies(rot.UserSpeciesReference.Value, specf, rf.SpeciesTYFInputs, regf.TreeGrowthProperties.Multipliers, speciesN++);
 
                     plot.SpeciesSet.Add(sf);
 
