@@ -11,9 +11,9 @@ namespace BRIVARA.Applications.Services
     /// </summary>
     public class BRIVARAEventGroupListSorter : IComparer<RotationEvent>
     {
-        public int Compare(RotationEvent obj1, RotationEvent obj2)
+        public int Compare(RotationEvent x, RotationEvent y)
         {
-            return obj1.RegimeEventReference.Value.Group.CompareTo(obj2.RegimeEventReference.Value.Group);
+            return x.RegimeEventReference.Value.Group.CompareTo(y.RegimeEventReference.Value.Group);
         }
     }
 
@@ -23,9 +23,9 @@ namespace BRIVARA.Applications.Services
     /// </summary>
     public class BRIVARAEventNameListSorter : IComparer<RotationEvent>
     {
-        public int Compare(RotationEvent obj1, RotationEvent obj2)
+        public int Compare(RotationEvent x, RotationEvent y)
         {
-            return obj1.RegimeEventReference.Value.Name.CompareTo(obj2.RegimeEventReference.Value.Name);
+            return x.RegimeEventReference.Value.Name.CompareTo(y.RegimeEventReference.Value.Name);
         }
     }
 
@@ -74,18 +74,18 @@ namespace BRIVARA.Applications.Services
                 {typeof (RotationWeedControl),13}
             };
 
-        public int Compare(RotationEvent obj1, RotationEvent obj2)
+        public int Compare(RotationEvent x, RotationEvent y)
         {
-            if (ReferenceEquals(obj1, obj2)) return 0;
-            if (obj1.Offset == obj2.Offset)
+            if (ReferenceEquals(x, y)) return 0;
+            if (x.Offset == y.Offset)
             {
-                var obj1Event = EventSortDict[obj1.GetType()];
-                var obj2Event = EventSortDict[obj2.GetType()];
-                return obj1Event - obj2Event;
+                var xRank = EventSortDict[x.GetType()];
+                var yRank = EventSortDict[y.GetType()];
+                return xRank - yRank;
             }
             // Subtraction is fine for the offsets used here but could overflow if they came near
             // int limits.
-            return obj1.Offset - obj2.Offset;
+            return x.Offset - y.Offset;
         }
     }
 }
