@@ -70,8 +70,7 @@ namespace BRIVARA.Domain {
                 if (RotationEventCollection == null || RotationEventCollection.Count == 0) {
                     return 0;
                 }
-                var offset = RotationEventCollection.Max(rev => rev.Offset);
-                return offset;
+                return RotationEventCollection.Max(rev => rev.Offset);
             }
         }
 

@@ -33,9 +33,9 @@ namespace BRIVARA.Domain
                 switch (Math.Sign(this[i].CompareTo(item)))
                 {
                     case -1:
-                        { ; break; }
+                        { break; }
                     case 0:
-                        { ; break;}
+                        { break; }
                     case 1:
                         { base.InsertItem(i, item); return;}
                 }
