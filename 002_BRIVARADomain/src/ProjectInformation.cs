@@ -111,8 +111,8 @@ namespace BRIVARA.Domain {
         public string StandName {
             get { return _standName; }
             set {
-                // Ordinal, case-sensitive comparison, so a case-only edit still counts as a
-                // change; two nulls count as equal.
+                // Culture-sensitive, case-sensitive comparison, so a case-only edit still counts
+                // as a change; two nulls count as equal.
                 if (string.Compare(_standName, value, false) == 0) {
                     return;
                 }

@@ -26,7 +26,7 @@ namespace BRIVARA.Domain
         {
             item.PropertyChanged += ItemPropertyChanged;
             // Inserts before the first existing item that compares greater, so equal items keep
-            // their insertion order; this depends on RotationEvent's own CompareTo, not on the
+            // their insertion order; the comparison is RotationEvent's CompareTo, which asks the
             // sorter.
             for (int i = 0; i < Count; i++)
             {
