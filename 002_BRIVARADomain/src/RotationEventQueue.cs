@@ -26,16 +26,16 @@ namespace BRIVARA.Domain
         {
             item.PropertyChanged += ItemPropertyChanged;
             // Inserts before the first existing item that compares greater, so equal items keep
-            // their insertion order; this depends on RotationEvent's own CompareTo, not on the
+            // their insertion order; the comparison is RotationEvent's CompareTo, which asks the
             // sorter.
             for (int i = 0; i < Count; i++)
             {
                 switch (Math.Sign(this[i].CompareTo(item)))
                 {
                     case -1:
-                        { ; break; }
+                        { break; }
                     case 0:
-                        { ; break;}
+                        { break; }
                     case 1:
                         { base.InsertItem(i, item); return;}
                 }
