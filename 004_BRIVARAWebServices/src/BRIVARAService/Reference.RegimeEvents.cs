@@ -1,4 +1,4 @@
-// The data contracts and completion args of the service that the other generated files name but do not define.
+// The service's enums, the rotation and regime events, the stocking level groups, tree growth and the completion args.
 namespace BRIVARA.WebServices.BRIVARAService {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
