@@ -20,8 +20,6 @@ namespace BRIVARA.WebServices.BRIVARAService {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private bool UnlockEnabledField;
         
-        private System.ComponentModel.PropertyChangedEventHandler PropertyChanged1;
-        
         [global::System.ComponentModel.BrowsableAttribute(false)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
             get {
@@ -84,33 +82,10 @@ namespace BRIVARA.WebServices.BRIVARAService {
             }
         }
         
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
-            add {
-                System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-                PropertyChanged = this.PropertyChanged1;
-                System.ComponentModel.PropertyChangedEventHandler PropertyChanged2;
-                do  {
-                    PropertyChanged2 = PropertyChanged;
-                    System.ComponentModel.PropertyChangedEventHandler PropertyChanged3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(PropertyChanged2, value)));
-                    PropertyChanged = System.Threading.Interlocked.CompareExchange(ref this.PropertyChanged1, PropertyChanged3, PropertyChanged2);
-                }
-                    while ((object.ReferenceEquals(PropertyChanged, PropertyChanged2) != true));
-            }
-            remove {
-                System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-                PropertyChanged = this.PropertyChanged1;
-                System.ComponentModel.PropertyChangedEventHandler PropertyChanged2;
-                do  {
-                    PropertyChanged2 = PropertyChanged;
-                    System.ComponentModel.PropertyChangedEventHandler PropertyChanged3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(PropertyChanged2, value)));
-                    PropertyChanged = System.Threading.Interlocked.CompareExchange(ref this.PropertyChanged1, PropertyChanged3, PropertyChanged2);
-                }
-                    while ((object.ReferenceEquals(PropertyChanged, PropertyChanged2) != true));
-            }
-        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged1;
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
@@ -146,8 +121,6 @@ namespace BRIVARA.WebServices.BRIVARAService {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private BRIVARA.WebServices.BRIVARAService.TimeSeries RainfallField;
-        
-        private System.ComponentModel.PropertyChangedEventHandler PropertyChanged1;
         
         [global::System.ComponentModel.BrowsableAttribute(false)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
@@ -250,33 +223,10 @@ namespace BRIVARA.WebServices.BRIVARAService {
             }
         }
         
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
-            add {
-                System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-                PropertyChanged = this.PropertyChanged1;
-                System.ComponentModel.PropertyChangedEventHandler PropertyChanged2;
-                do  {
-                    PropertyChanged2 = PropertyChanged;
-                    System.ComponentModel.PropertyChangedEventHandler PropertyChanged3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(PropertyChanged2, value)));
-                    PropertyChanged = System.Threading.Interlocked.CompareExchange(ref this.PropertyChanged1, PropertyChanged3, PropertyChanged2);
-                }
-                    while ((object.ReferenceEquals(PropertyChanged, PropertyChanged2) != true));
-            }
-            remove {
-                System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-                PropertyChanged = this.PropertyChanged1;
-                System.ComponentModel.PropertyChangedEventHandler PropertyChanged2;
-                do  {
-                    PropertyChanged2 = PropertyChanged;
-                    System.ComponentModel.PropertyChangedEventHandler PropertyChanged3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(PropertyChanged2, value)));
-                    PropertyChanged = System.Threading.Interlocked.CompareExchange(ref this.PropertyChanged1, PropertyChanged3, PropertyChanged2);
-                }
-                    while ((object.ReferenceEquals(PropertyChanged, PropertyChanged2) != true));
-            }
-        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged1;
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
@@ -315,8 +265,6 @@ namespace BRIVARA.WebServices.BRIVARAService {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Nullable<int> yr0TSField;
-        
-        private System.ComponentModel.PropertyChangedEventHandler PropertyChanged1;
         
         [global::System.ComponentModel.BrowsableAttribute(false)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
@@ -432,33 +380,10 @@ namespace BRIVARA.WebServices.BRIVARAService {
             }
         }
         
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
-            add {
-                System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-                PropertyChanged = this.PropertyChanged1;
-                System.ComponentModel.PropertyChangedEventHandler PropertyChanged2;
-                do  {
-                    PropertyChanged2 = PropertyChanged;
-                    System.ComponentModel.PropertyChangedEventHandler PropertyChanged3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(PropertyChanged2, value)));
-                    PropertyChanged = System.Threading.Interlocked.CompareExchange(ref this.PropertyChanged1, PropertyChanged3, PropertyChanged2);
-                }
-                    while ((object.ReferenceEquals(PropertyChanged, PropertyChanged2) != true));
-            }
-            remove {
-                System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-                PropertyChanged = this.PropertyChanged1;
-                System.ComponentModel.PropertyChangedEventHandler PropertyChanged2;
-                do  {
-                    PropertyChanged2 = PropertyChanged;
-                    System.ComponentModel.PropertyChangedEventHandler PropertyChanged3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(PropertyChanged2, value)));
-                    PropertyChanged = System.Threading.Interlocked.CompareExchange(ref this.PropertyChanged1, PropertyChanged3, PropertyChanged2);
-                }
-                    while ((object.ReferenceEquals(PropertyChanged, PropertyChanged2) != true));
-            }
-        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged1;
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
@@ -486,8 +411,6 @@ namespace BRIVARA.WebServices.BRIVARAService {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private BRIVARA.WebServices.BRIVARAService.AgeIxTypeEnum tAgeIxSPField;
-        
-        private System.ComponentModel.PropertyChangedEventHandler PropertyChanged1;
         
         [global::System.ComponentModel.BrowsableAttribute(false)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
@@ -551,33 +474,10 @@ namespace BRIVARA.WebServices.BRIVARAService {
             }
         }
         
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
-            add {
-                System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-                PropertyChanged = this.PropertyChanged1;
-                System.ComponentModel.PropertyChangedEventHandler PropertyChanged2;
-                do  {
-                    PropertyChanged2 = PropertyChanged;
-                    System.ComponentModel.PropertyChangedEventHandler PropertyChanged3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(PropertyChanged2, value)));
-                    PropertyChanged = System.Threading.Interlocked.CompareExchange(ref this.PropertyChanged1, PropertyChanged3, PropertyChanged2);
-                }
-                    while ((object.ReferenceEquals(PropertyChanged, PropertyChanged2) != true));
-            }
-            remove {
-                System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-                PropertyChanged = this.PropertyChanged1;
-                System.ComponentModel.PropertyChangedEventHandler PropertyChanged2;
-                do  {
-                    PropertyChanged2 = PropertyChanged;
-                    System.ComponentModel.PropertyChangedEventHandler PropertyChanged3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(PropertyChanged2, value)));
-                    PropertyChanged = System.Threading.Interlocked.CompareExchange(ref this.PropertyChanged1, PropertyChanged3, PropertyChanged2);
-                }
-                    while ((object.ReferenceEquals(PropertyChanged, PropertyChanged2) != true));
-            }
-        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged1;
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
@@ -598,8 +498,6 @@ namespace BRIVARA.WebServices.BRIVARAService {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string NameField;
-        
-        private System.ComponentModel.PropertyChangedEventHandler PropertyChanged1;
         
         [global::System.ComponentModel.BrowsableAttribute(false)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
@@ -637,33 +535,10 @@ namespace BRIVARA.WebServices.BRIVARAService {
             }
         }
         
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
-            add {
-                System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-                PropertyChanged = this.PropertyChanged1;
-                System.ComponentModel.PropertyChangedEventHandler PropertyChanged2;
-                do  {
-                    PropertyChanged2 = PropertyChanged;
-                    System.ComponentModel.PropertyChangedEventHandler PropertyChanged3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(PropertyChanged2, value)));
-                    PropertyChanged = System.Threading.Interlocked.CompareExchange(ref this.PropertyChanged1, PropertyChanged3, PropertyChanged2);
-                }
-                    while ((object.ReferenceEquals(PropertyChanged, PropertyChanged2) != true));
-            }
-            remove {
-                System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-                PropertyChanged = this.PropertyChanged1;
-                System.ComponentModel.PropertyChangedEventHandler PropertyChanged2;
-                do  {
-                    PropertyChanged2 = PropertyChanged;
-                    System.ComponentModel.PropertyChangedEventHandler PropertyChanged3 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(PropertyChanged2, value)));
-                    PropertyChanged = System.Threading.Interlocked.CompareExchange(ref this.PropertyChanged1, PropertyChanged3, PropertyChanged2);
-                }
-                    while ((object.ReferenceEquals(PropertyChanged, PropertyChanged2) != true));
-            }
-        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged1;
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
