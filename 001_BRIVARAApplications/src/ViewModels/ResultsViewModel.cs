@@ -72,7 +72,7 @@ namespace BRIVARA.Applications.ViewModels
             {
                 ResultSet = simulateStandCompletedEventArgs.Result;
 
-                ViewCore.FillSampleChartData(ResultSet);
+                ViewCore.FillChartData(ResultSet);
             }
             else
             {

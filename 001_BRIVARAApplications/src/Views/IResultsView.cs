@@ -5,13 +5,13 @@ using BRIVARA.Domain;
 namespace BRIVARA.Applications.Views
 {
     /// <summary>
-    /// Defines the actions of the view that displays the sample chart data.
+    /// Defines the actions of the view that displays the simulation results as a chart.
     /// </summary>
     public interface IResultsView : IView
     {
         /// <summary>
-        /// Fills defined sample data into the view.
+        /// Fills the chart of the view with the given results.
         /// </summary>
-        void FillSampleChartData(ResultSet results);
+        void FillChartData(ResultSet results);
     }
 }

@@ -25,7 +25,7 @@ namespace BRIVARA.Presentation.Views
             InitializeComponent();
         }
 
-        public void FillSampleChartData(ResultSet results)
+        public void FillChartData(ResultSet results)
         {
             _results = results;
             Draw();
