@@ -24,10 +24,10 @@ namespace BRIVARA.Applications.Controllers
         void ClearUserDataFromStand();
 
         /// <summary>
-        /// Returns the new rotation; BuildEventQueue says whether its events should be built from
+        /// Returns the new rotation; buildEventQueue says whether its events should be built from
         /// the regime.
         /// </summary>
-        Rotation AddUserRotation(RegimeForest regime, bool BuildEventQueue);
+        Rotation AddUserRotation(RegimeForest regime, bool buildEventQueue);
         bool DeleteLastUserRotation();
         bool DeleteUserRotation(Rotation rotation);
         bool CloneUserRotation(Rotation rotation);
@@ -36,7 +36,7 @@ namespace BRIVARA.Applications.Controllers
         /// Both the new and the old date are passed, so the amount to move can be found from their
         /// difference.
         /// </summary>
-        void MoveEventWithOffset(Rotation rotation, RotationEvent rotationEvent, DateTime DateNew, DateTime DateOld);
+        void MoveEventWithOffset(Rotation rotation, RotationEvent rotationEvent, DateTime dateNew, DateTime dateOld);
         bool Save();
         bool Load();
         bool LoadFromFile(string fileName);

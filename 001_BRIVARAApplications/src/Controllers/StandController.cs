@@ -57,12 +57,12 @@ namespace BRIVARA.Applications.Controllers {
         #region Constructors
 
         [ImportingConstructor]
-        public StandController(CompositionContainer container, IMessageService messageService, IFileDialogService fileDialogService, ISimulationService simulationService, ShellViewModel mainViewModel) {
+        public StandController(CompositionContainer container, IMessageService messageService, IFileDialogService fileDialogService, ISimulationService simulationService, ShellViewModel shellViewModel) {
             _container = container;
             _messageService = messageService;
             _fileDialogService = fileDialogService;
             _simulationService = simulationService;
-            _shellViewModel = mainViewModel;
+            _shellViewModel = shellViewModel;
             _brivaraStand = new BRIVARAStand();
             _newCommand = new DelegateCommand(() => NewStand(), CanNew);
             _saveCommand = new DelegateCommand(() => Save(), CanSave);
@@ -194,7 +194,7 @@ namespace BRIVARA.Applications.Controllers {
             }
         }
 
-        public Rotation AddUserRotation(RegimeForest regime, bool BuildEventQueue)
+        public Rotation AddUserRotation(RegimeForest regime, bool buildEventQueue)
         {
             if (regime == null)
                 return null;
@@ -228,7 +228,7 @@ namespace BRIVARA.Applications.Controllers {
               
             //if the user is duplicating the rotation, don't build the event queue.
             _brivaraStand.Management.UserRotations.Add(newUserRotation);
-            if (BuildEventQueue)
+            if (buildEventQueue)
                 BuildRotationEventQueue(newUserRotation, regime);
 
             if (_brivaraStand.SpeciesList.FirstOrDefault(s => s.Id == regime.SpeciesReference.Id) == null)
@@ -295,8 +295,8 @@ namespace BRIVARA.Applications.Controllers {
             newUserRotation.RotationEventCollection.Clear();
 
             var rotationForest = newUserRotation as RotationForest;
-            (rotationForest).SpeciesTYFInputs.G = ((RotationForest)originalRotation).SpeciesTYFInputs.G;
-            (rotationForest).SpeciesTYFInputs.r = ((RotationForest)originalRotation).SpeciesTYFInputs.r;
+            rotationForest.SpeciesTYFInputs.G = ((RotationForest)originalRotation).SpeciesTYFInputs.G;
+            rotationForest.SpeciesTYFInputs.r = ((RotationForest)originalRotation).SpeciesTYFInputs.r;
 
             foreach (var originalRotationEvent in originalRotation.RotationEventCollection) {
                 var newRotationEvent = CloneRotationEvent(originalRotationEvent);
@@ -318,8 +318,8 @@ namespace BRIVARA.Applications.Controllers {
             if ((rotation.RegimeReference.Value != null)) {
                
                 var rotationForest = rotation as RotationForest;
-                (rotationForest).SpeciesTYFInputs.G = ((RegimeForest)rotation.RegimeReference.Value).TreeGrowthProperties.G;
-                (rotationForest).SpeciesTYFInputs.r = ((RegimeForest)rotation.RegimeReference.Value).TreeGrowthProperties.r;
+                rotationForest.SpeciesTYFInputs.G = ((RegimeForest)rotation.RegimeReference.Value).TreeGrowthProperties.G;
+                rotationForest.SpeciesTYFInputs.r = ((RegimeForest)rotation.RegimeReference.Value).TreeGrowthProperties.r;
             }
             else
                 return false;
@@ -554,41 +554,41 @@ namespace BRIVARA.Applications.Controllers {
             return rotationEvent;
         }
 
-        public void MoveEventWithOffset(Rotation rotation, RotationEvent rotationEvent, DateTime DateNew, DateTime DateOld)
+        public void MoveEventWithOffset(Rotation rotation, RotationEvent rotationEvent, DateTime dateNew, DateTime dateOld)
         {
           
-            var LengthAdj = (DateNew - DateOld).Days;
+            var daysMoved = (dateNew - dateOld).Days;
 
-            if (LengthAdj < 0) {
-                _brivaraStand.Management.StartDate = _brivaraStand.Management.StartDate.AddDays(LengthAdj);
-                _brivaraStand.Management.EndDate = _brivaraStand.Management.EndDate.AddDays(LengthAdj);
+            if (daysMoved < 0) {
+                _brivaraStand.Management.StartDate = _brivaraStand.Management.StartDate.AddDays(daysMoved);
+                _brivaraStand.Management.EndDate = _brivaraStand.Management.EndDate.AddDays(daysMoved);
             }
             
             foreach (var userRotation in _brivaraStand.Management.UserRotations.Where(r => r.Offset > rotation.Offset))
             {
-                if (LengthAdj < 0) {
-                    userRotation.Offset += -LengthAdj; //Adjust negative difference to be positive/ jumping foreward
+                if (daysMoved < 0) {
+                    userRotation.Offset += -daysMoved; //Adjust negative difference to be positive/ jumping forward
                 }
                 else {
-                    userRotation.Offset += LengthAdj;//Adjust positive difference to be positive/ jumping foreward
+                    userRotation.Offset += daysMoved;//Adjust positive difference to be positive/ jumping forward
                 }
             }
 
-            var eventoffset = rotationEvent.Offset;
+            var eventOffset = rotationEvent.Offset;
             var passedEvent = false;
             var rotationEvents = rotation.RotationEventCollection.ToList();
-            foreach (var currentRotation in rotationEvents)
+            foreach (var currentEvent in rotationEvents)
             {
-                if (currentRotation == rotationEvent)
+                if (currentEvent == rotationEvent)
                 {
                     passedEvent = true;
-                    if (LengthAdj < 0)
+                    if (daysMoved < 0)
                         continue; //if gone backwards, only move the rotations after the dropped one forward, because that one will be the lowest offset.
                 }
 
-                if (passedEvent && currentRotation.Offset >= eventoffset)
+                if (passedEvent && currentEvent.Offset >= eventOffset)
                 {
-                    currentRotation.Offset += LengthAdj<0?- LengthAdj : LengthAdj;
+                    currentEvent.Offset += daysMoved<0?- daysMoved : daysMoved;
                 }
             }
         }
@@ -1006,10 +1006,10 @@ namespace BRIVARA.Applications.Controllers {
                 reader.ReadString(); 
                 reader.ReadEndElement();
                 reader.ReadStartElement("Encrypted");
-                var opened = reader.ReadContentAsBoolean();
-                if (BRIVARAApplicationInfo.EncryptFileContents != opened)
+                var encrypted = reader.ReadContentAsBoolean();
+                if (BRIVARAApplicationInfo.EncryptFileContents != encrypted)
                 {
-                  _messageService.ShowError(String.Format("Can not open {0} files", (opened ? "encrypted" : "unencrypted")));
+                  _messageService.ShowError(String.Format("Can not open {0} files", (encrypted ? "encrypted" : "unencrypted")));
                   return null;
                 }
                 reader.ReadEndElement();
@@ -1054,9 +1054,9 @@ namespace BRIVARA.Applications.Controllers {
         private byte[] WriteStandEncrypted(BRIVARAStand brivaraStand) {
 
             using (var stream = new MemoryStream()) {
-                using (var rijndael = Aes.Create()) {
-                    if (rijndael != null) {
-                        using (var cryptoStream = new CryptoStream(stream, rijndael.CreateEncryptor(Key, InitializationVector), CryptoStreamMode.Write)) {
+                using (var aes = Aes.Create()) {
+                    if (aes != null) {
+                        using (var cryptoStream = new CryptoStream(stream, aes.CreateEncryptor(Key, InitializationVector), CryptoStreamMode.Write)) {
                             using (var writer = new StreamWriter(cryptoStream)) {
                                 var serializer = new XmlSerializer(typeof(BRIVARAStand));
                                 serializer.Serialize(writer, brivaraStand);
@@ -1073,9 +1073,9 @@ namespace BRIVARA.Applications.Controllers {
             if (stream == null) {
                 throw new ArgumentNullException("stream");
             }
-            using (var rijndael = Aes.Create()) {
-                if (rijndael != null) {
-                    using (var cryptoStream = new CryptoStream(stream, rijndael.CreateDecryptor(Key, InitializationVector), CryptoStreamMode.Read)) {
+            using (var aes = Aes.Create()) {
+                if (aes != null) {
+                    using (var cryptoStream = new CryptoStream(stream, aes.CreateDecryptor(Key, InitializationVector), CryptoStreamMode.Read)) {
                         using (var reader = new StreamReader(cryptoStream)) {
                             var serializer = new XmlSerializer(typeof(BRIVARAStand));
                             return serializer.Deserialize(reader) as BRIVARAStand;
