@@ -251,16 +251,16 @@ namespace BRIVARA.Applications.Controllers
 
         #region // Event handlers.
         // Validate rotation events for consistency.
-        private bool CheckRotationEvents(ref string ErrorMessage)
+        private bool CheckRotationEvents(ref string errorMessage)
         {
-            bool e = false;
+            bool invalidRotationMarked = false;
             // The treed state is not reset between rotations, so each rotation starts from
             // whatever tree state the previous rotation left.
             bool treed = false;
             RotationEvent rotationEvent = null;
             Rotation rotation = null;
 
-            bool Valid = true;
+            bool valid = true;
 
             // each rotation:
             // enforce that there cannot be 2 tree regen events or 2 tree plantings 
@@ -281,7 +281,7 @@ namespace BRIVARA.Applications.Controllers
                     RotationEventDefaultViewModel eventViewModel = controller.RotationEventViewModels[evt];
                     // Once the first error is found, every later event in every later rotation is
                     // marked valid, so only the first offending event is highlighted.
-                    if (!Valid)
+                    if (!valid)
                     {// error has already been found, mark remaining events valid
                         eventViewModel.IsValidEvents = true;
                         continue;
@@ -297,10 +297,10 @@ namespace BRIVARA.Applications.Controllers
                         else
                         {
                             // notify of error
-                            ErrorMessage = RotationEventCollectionErrors[0];
+                            errorMessage = RotationEventCollectionErrors[0];
                             rotationEvent = evt;
                             rotation = rot;
-                            Valid = false;
+                            valid = false;
                         }
                     }
                     else if (evt is RotationClearingThin ||
@@ -315,8 +315,8 @@ namespace BRIVARA.Applications.Controllers
                             // notify of error
                             rotationEvent = evt;
                             rotation = rot;
-                            ErrorMessage = RotationEventCollectionErrors[1];
-                            Valid = false;
+                            errorMessage = RotationEventCollectionErrors[1];
+                            valid = false;
                         }
                         // if not valid clear flag so succedding pre treatments will get marked as invalid
                         else if (evt.IsClearing)
@@ -343,17 +343,17 @@ namespace BRIVARA.Applications.Controllers
                             rotation = rot;
                             if (evt is RotationWeedControl)
                             {
-                                ErrorMessage = RotationEventCollectionErrors[4];
+                                errorMessage = RotationEventCollectionErrors[4];
                             }
                             else if (evt is RotationFertilization)
                             {
-                                ErrorMessage = RotationEventCollectionErrors[5];
+                                errorMessage = RotationEventCollectionErrors[5];
                             }
                             else
                             {
-                                ErrorMessage = RotationEventCollectionErrors[2];
+                                errorMessage = RotationEventCollectionErrors[2];
                             }
-                            Valid = false;
+                            valid = false;
                         }
                     }
                     else if (evt is RotationChopperRoller)
@@ -364,18 +364,18 @@ namespace BRIVARA.Applications.Controllers
                             // notify of error
                             rotationEvent = evt;
                             rotation = rot;
-                            ErrorMessage = RotationEventCollectionErrors[3];
-                            Valid = false;
+                            errorMessage = RotationEventCollectionErrors[3];
+                            valid = false;
                         }
                     }
                     // Marks each event up to and including the first failure. The failing event
                     // itself gets false.
-                    eventViewModel.IsValidEvents = Valid;
+                    eventViewModel.IsValidEvents = valid;
                 }
                 // mark offending rotation as invalid
-                if (!e && !Valid)
+                if (!invalidRotationMarked && !valid)
                 {
-                    e = true;
+                    invalidRotationMarked = true;
                     viewModel.IsValidEvents = false;
                 }
                 else
@@ -384,23 +384,23 @@ namespace BRIVARA.Applications.Controllers
                 }
             }
             // The date and regime details are appended only when an offending event was recorded.
-            if (rotationEvent != null && !Valid)
+            if (rotationEvent != null && !valid)
             {// add date to error string
-                string s = string.Empty;
+                string eventDetails = string.Empty;
                 if (rotationEvent.RegimeEventReference != null)
                 {
                     // The format arguments are swapped, so {1} prints the group and {0} prints the
                     // name.
-                    s = string.Format("\nGroup: {1}\nName: {0}", rotationEvent.RegimeEventReference.Value.Name, rotationEvent.RegimeEventReference.Value.Group);
+                    eventDetails = string.Format("\nGroup: {1}\nName: {0}", rotationEvent.RegimeEventReference.Value.Name, rotationEvent.RegimeEventReference.Value.Group);
                 }
                 // The event date is the management start plus the rotation offset plus the event's
                 // offset within its rotation. For example, a rotation offset of 366 and an event
                 // offset of 30 give 396 days after the start.
-                DateTime dt = _management.StartDate.Date.AddDays(rotation.Offset + rotationEvent.Offset);
-                ErrorMessage = string.Format("{0} on {1:MMMM d, yyyy}\n{2}", ErrorMessage, dt, s);
+                DateTime eventDate = _management.StartDate.Date.AddDays(rotation.Offset + rotationEvent.Offset);
+                errorMessage = string.Format("{0} on {1:MMMM d, yyyy}\n{2}", errorMessage, eventDate, eventDetails);
             }
 
-            return Valid;
+            return valid;
         }
 
         /// <summary>
