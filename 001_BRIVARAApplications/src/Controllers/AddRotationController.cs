@@ -86,7 +86,7 @@ namespace BRIVARA.Applications.Controllers
             //setup msg handlers
             if(_getLocationSpeciesRegimesCompletedSubscription == null)
             _getLocationSpeciesRegimesCompletedSubscription = Observable.FromEventPattern<GetLocationSpeciesRegimesCompletedEventArgs>(_brivaraService, "GetLocationSpeciesRegimesCompleted")
-                      .ObserveOn(System.Reactive.Concurrency.Scheduler.ThreadPool)
+                      .ObserveOn(Scheduler.ThreadPool)
                       .ObserveOnDispatcher()
                       .Select(r => r.EventArgs).Subscribe(GetLocationSpeciesRegimesCompletedHandler);
 
@@ -95,7 +95,7 @@ namespace BRIVARA.Applications.Controllers
             // the handler twice for every reply.
             if (_getRegimeDetailsCompletedSubscription == null)
             _getRegimeDetailsCompletedSubscription = Observable.FromEventPattern<GetRegimeDetailsCompletedEventArgs>(_brivaraService, "GetRegimeDetailsCompleted")
-                      .ObserveOn(System.Reactive.Concurrency.Scheduler.ThreadPool)
+                      .ObserveOn(Scheduler.ThreadPool)
                       .ObserveOnDispatcher()
                       .Select(r => r.EventArgs).Subscribe(GetRegimeDetailsCompletedHandler);
         }
@@ -206,10 +206,10 @@ namespace BRIVARA.Applications.Controllers
         /// Rebuilds the regime list and the three filter lists from the reply. An empty result
         /// leaves only None in each filter.
         /// </summary>
-        private void GetLocationSpeciesRegimesCompletedHandler(GetLocationSpeciesRegimesCompletedEventArgs getSiteSpeciesRegimesCompletedEventArgs)
+        private void GetLocationSpeciesRegimesCompletedHandler(GetLocationSpeciesRegimesCompletedEventArgs getLocationSpeciesRegimesCompletedEventArgs)
         {
             _addRotationViewModel.IsBusy = false;
-            if (getSiteSpeciesRegimesCompletedEventArgs.Error == null)
+            if (getLocationSpeciesRegimesCompletedEventArgs.Error == null)
             {
                 //reset regimes
                 _addRotationViewModel.RegimeList.Clear();
@@ -220,7 +220,7 @@ namespace BRIVARA.Applications.Controllers
 
                 //load regimes - regimeSummaries need to be converted to RegimeForest since selected value includes 
                 //option setting
-                foreach (RegimeSummary regime in getSiteSpeciesRegimesCompletedEventArgs.Result)
+                foreach (RegimeSummary regime in getLocationSpeciesRegimesCompletedEventArgs.Result)
                 {
                     _addRotationViewModel.RegimeList.Add(new RegimeForest
                                                          {RegimeID = regime.Id,
@@ -304,27 +304,27 @@ namespace BRIVARA.Applications.Controllers
             {
                 return;
             }
-            double lat = _standController.Stand.ProjectInformation.Location.Latitude;
-            double imperialLong = _standController.Stand.ProjectInformation.Location.Longitude;
+            double latitude = _standController.Stand.ProjectInformation.Location.Latitude;
+            double longitude = _standController.Stand.ProjectInformation.Location.Longitude;
 
             _addRotationViewModel.IsBusy = true;
             // The service takes longitude before latitude.
-            _brivaraService.GetRegimeDetailsAsync(imperialLong, lat, _addRotationViewModel.SelectedRegime.RegimeID);
+            _brivaraService.GetRegimeDetailsAsync(longitude, latitude, _addRotationViewModel.SelectedRegime.RegimeID);
         }
 
-        private void GetSiteSpeciesRegimes()
+        private void GetLocationSpeciesRegimes()
         {
             if (_standController.Stand.ProjectInformation.Location == null)
             {
                 return;
             }
-            double lat = _standController.Stand.ProjectInformation.Location.Latitude;
-            double imperialLong = _standController.Stand.ProjectInformation.Location.Longitude;
+            double latitude = _standController.Stand.ProjectInformation.Location.Latitude;
+            double longitude = _standController.Stand.ProjectInformation.Location.Longitude;
 
             _addRotationViewModel.IsBusy = true;
             // SelectedSpecies is read without a null check, so this assumes the selection change
             // left a species selected.
-            _brivaraService.GetLocationSpeciesRegimesAsync(imperialLong, lat, _addRotationViewModel.SelectedSpecies.Id);
+            _brivaraService.GetLocationSpeciesRegimesAsync(longitude, latitude, _addRotationViewModel.SelectedSpecies.Id);
         }
 
         private void UpdateCommands()
@@ -343,7 +343,7 @@ namespace BRIVARA.Applications.Controllers
             {
                 // Every species change starts a new regime lookup for the site location. Replies
                 // are handled in arrival order.
-                GetSiteSpeciesRegimes();
+                GetLocationSpeciesRegimes();
                 UpdateCommands();
             }
             else if (e.PropertyName == "SelectedRegime")
