@@ -67,7 +67,7 @@ namespace BRIVARA.Applications.Controllers
             _addEventViewModel.CancelCommand = _cancelCommand;
             // Close unsubscribes this handler, so Initialize should run once for each dialog
             // shown.
-            _addEventViewModel.PropertyChanged += AddEventViewModelPropertyChanged; ;
+            _addEventViewModel.PropertyChanged += AddEventViewModelPropertyChanged;
         }
 
         public void Run()
@@ -201,7 +201,7 @@ namespace BRIVARA.Applications.Controllers
             else if (regimeEvent is RegimeTreePlanting)
             {
                 // The medium (managed) stocking level is preferred, with the first group as the fallback.
-                StockingLevelGroup stockingLevelGroup = System.Linq.Enumerable.FirstOrDefault(((RegimeTreePlanting)regimeEvent).StockingLevelGroups, g => g.StockingLevel == StockingLevelEnum.Medium);
+                StockingLevelGroup stockingLevelGroup = ((RegimeTreePlanting)regimeEvent).StockingLevelGroups.FirstOrDefault(g => g.StockingLevel == StockingLevelEnum.Medium);
                 StockingLevelEnum defaultStocking = stockingLevelGroup != null ? stockingLevelGroup.StockingLevel : ((RegimeTreePlanting)regimeEvent).StockingLevelGroups[0].StockingLevel;
 
                 rotationEvent = new RotationTreePlanting()

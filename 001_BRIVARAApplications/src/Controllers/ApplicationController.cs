@@ -108,7 +108,7 @@ namespace BRIVARA.Applications.Controllers
 
             // Sets the starting validity flags. After this they are recomputed only when a child
             // raises IsValid.
-            InitalizeValidStates();
+            InitializeValidStates();
 
             // The file is loaded last, after the listeners are attached, so loading updates the
             // title and validity.
@@ -122,7 +122,7 @@ namespace BRIVARA.Applications.Controllers
         /// Management validity also requires valid project information. Trees are only valid when
         /// there is at least one tree. The combined flag does not check the tree count.
         /// </summary>
-        private void InitalizeValidStates()
+        private void InitializeValidStates()
         {
             _shellViewModel.IsValidProjectInformation = _projectInformationController.ProjectInformationViewModel.IsValid;
             _shellViewModel.IsValidManagement = _managementController.ManagementViewModel.IsValid && _shellViewModel.IsValidProjectInformation;
@@ -267,7 +267,7 @@ namespace BRIVARA.Applications.Controllers
         {
             if (e.PropertyName == "IsValid")
             {
-                InitalizeValidStates();
+                InitializeValidStates();
             }
         }
     }

@@ -92,9 +92,9 @@ namespace BRIVARA.Applications.Controllers {
       RotationEventListSelectionChanged -= _managementController.OnRotationEventListSelectionChanged;
       // Every event still in the collection is expected to have a view model here; an event
       // without one makes the indexer throw KeyNotFoundException.
-      foreach (RotationEvent stateChoice in _rotation.RotationEventCollection) {
-        RemoveWeakEventListener(_rotationEventViewModels[stateChoice], _managementController.RotationEventViewModelPropertyChanged);
-        _rotationEventViewModels[stateChoice].Detach();
+      foreach (RotationEvent rotationEvent in _rotation.RotationEventCollection) {
+        RemoveWeakEventListener(_rotationEventViewModels[rotationEvent], _managementController.RotationEventViewModelPropertyChanged);
+        _rotationEventViewModels[rotationEvent].Detach();
       }
     }
 

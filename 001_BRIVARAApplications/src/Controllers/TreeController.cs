@@ -30,7 +30,7 @@ namespace BRIVARA.Applications.Controllers
         private readonly Dictionary<Tree, TreeViewModel> _treeViewModels;
         private readonly Dictionary<Tree, TreePropertiesGeneralViewModel> _treePropertiesGeneralViewModels;
 
-        private readonly Dictionary<Tree, TreePropertiesDebrisViewModel> _treePropertiesDebrisViewModel;
+        private readonly Dictionary<Tree, TreePropertiesDebrisViewModel> _treePropertiesDebrisViewModels;
         #endregion
 
         [ImportingConstructor]
@@ -41,7 +41,7 @@ namespace BRIVARA.Applications.Controllers
             _shellViewModel = shellViewModel;
             _treeViewModels = new Dictionary<Tree, TreeViewModel>();
             _treePropertiesGeneralViewModels = new Dictionary<Tree, TreePropertiesGeneralViewModel>();
-            _treePropertiesDebrisViewModel = new Dictionary<Tree, TreePropertiesDebrisViewModel>();
+            _treePropertiesDebrisViewModels = new Dictionary<Tree, TreePropertiesDebrisViewModel>();
             
             // Attach event listeners
             AddWeakEventListener(_standController.Stand.Trees, TreesCollectionChanged);
@@ -113,7 +113,7 @@ namespace BRIVARA.Applications.Controllers
                         // Dictionary.Add throws if the same tree is added twice.
                         _treeViewModels.Add(tree, treeViewModel);
                         _treePropertiesGeneralViewModels.Add(tree, treePropertiesGeneralViewModel);
-                        _treePropertiesDebrisViewModel.Add(tree, treePropertiesDebrisViewModel);
+                        _treePropertiesDebrisViewModels.Add(tree, treePropertiesDebrisViewModel);
 
                         _treeListViewModel.TreeViewModels.Add(treeViewModel);
                     }
@@ -126,11 +126,11 @@ namespace BRIVARA.Applications.Controllers
                         // entries, because the lookups need the keys still present.
                         _standController.ViewModelList.Remove(_treeViewModels[tree]);
                         _standController.ViewModelList.Remove(_treePropertiesGeneralViewModels[tree]);
-                        _standController.ViewModelList.Remove(_treePropertiesDebrisViewModel[tree]);
+                        _standController.ViewModelList.Remove(_treePropertiesDebrisViewModels[tree]);
                         _treeListViewModel.TreeViewModels.Remove(_treeViewModels[tree]);
                         _treeViewModels.Remove(tree);
                         _treePropertiesGeneralViewModels.Remove(tree);
-                        _treePropertiesDebrisViewModel.Remove(tree);
+                        _treePropertiesDebrisViewModels.Remove(tree);
                     }
                     break;
                 case NotifyCollectionChangedAction.Reset:
@@ -140,14 +140,14 @@ namespace BRIVARA.Applications.Controllers
                     {
                         _standController.ViewModelList.Remove(_treeViewModels[tree]);
                         _standController.ViewModelList.Remove(_treePropertiesGeneralViewModels[tree]);
-                        _standController.ViewModelList.Remove(_treePropertiesDebrisViewModel[tree]);
+                        _standController.ViewModelList.Remove(_treePropertiesDebrisViewModels[tree]);
                     }
                     // The maps are cleared only after the loop, since clearing during enumeration
                     // of Keys would throw.
                     _treeListViewModel.TreeViewModels.Clear();
                     _treeViewModels.Clear();
                     _treePropertiesGeneralViewModels.Clear();
-                    _treePropertiesDebrisViewModel.Clear();
+                    _treePropertiesDebrisViewModels.Clear();
                     break;
                 default:
                     // Replace and Move are not handled and throw NotSupportedException.
