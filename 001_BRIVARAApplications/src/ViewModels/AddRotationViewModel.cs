@@ -41,7 +41,7 @@ namespace BRIVARA.Applications.ViewModels
         /// <summary>
         /// Model holding of Cancel command.
         /// </summary>
-        private ICommand cancelCommand;
+        private ICommand _cancelCommand;
 
         /// <summary>
         /// Gets or sets the selected <see cref="Species"/>.
@@ -474,14 +474,14 @@ namespace BRIVARA.Applications.ViewModels
         {
             get
             {
-                return cancelCommand;
+                return _cancelCommand;
             }
 
             set
             {
-                if (cancelCommand != value)
+                if (_cancelCommand != value)
                 {
-                    this.cancelCommand = value;
+                    this._cancelCommand = value;
                     this.RaisePropertyChanged("CancelCommand");
                 }
             }

@@ -364,8 +364,7 @@ namespace BRIVARA.Applications.ViewModels
         /// </summary>
         private void RotationViewModelCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
-            NotifyCollectionChangedAction action = e.Action;
-            switch (action)
+            switch (e.Action)
             {
                 // Each newly added item gets its own weak listener. Weak listeners keep this class
                 // from holding the items alive.

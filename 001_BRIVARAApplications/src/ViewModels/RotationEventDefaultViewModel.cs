@@ -204,16 +204,16 @@ namespace BRIVARA.Applications.ViewModels
                     // This is the whole number of days from 1 Jan 1900 to the start date.
                     // Subtracting it below turns the result into 1 Jan 1900 plus the rotation and
                     // event offsets.
-                    double MinDays = _management.StartDate.Subtract(new DateTime(1900, 1, 1)).Days;
-                    if (MinDays < 0.0) // this is the unlikely scenario where the start date is before January 1, 1900
+                    double minDays = _management.StartDate.Subtract(new DateTime(1900, 1, 1)).Days;
+                    if (minDays < 0.0) // this is the unlikely scenario where the start date is before January 1, 1900
                     {
-                        // A start date before 1900 makes MinDays negative, so the start date
+                        // A start date before 1900 makes minDays negative, so the start date
                         // itself is used as the bound.
                         return _management.StartDate;
                     }
                     else
                     {
-                        return _management.StartDate.AddDays(-MinDays + _rotation.Offset + _rotationEvent.Offset);
+                        return _management.StartDate.AddDays(-minDays + _rotation.Offset + _rotationEvent.Offset);
                     }
                 }
                 else

@@ -39,17 +39,17 @@ namespace BRIVARA.Applications.ViewModels
             _rotationFertilization = rotationEvent;
 
             //initialize the available fertilization level objects collection
-            var regimeEventReference = _rotationFertilization.RegimeEventReference.Value as RegimeFertilization;
+            var regimeFertilization = _rotationFertilization.RegimeEventReference.Value as RegimeFertilization;
             // When the referenced regime event is not a fertilisation event, both the list and the
             // selection stay null, so bindings get no choices.
-            if (regimeEventReference == null)
+            if (regimeFertilization == null)
             {
                 _selectedFertilizationLevelGroup = null;
                 _availableFertilizationLevelGroups = null;
             }
             else
             {
-              _availableFertilizationLevelGroups = regimeEventReference.FertilizationLevelGroups;
+              _availableFertilizationLevelGroups = regimeFertilization.FertilizationLevelGroups;
                 // Pre-selects the group matching the stored level; if none matches, the selection
                 // is null.
                 _selectedFertilizationLevelGroup =

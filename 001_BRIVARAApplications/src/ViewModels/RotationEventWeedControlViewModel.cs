@@ -61,8 +61,8 @@ namespace BRIVARA.Applications.ViewModels
             else
             {
                 // Set rotation events available weed control group collection
-                RegimeWeedControl reg = _rotationWeedControl.RegimeEventReference.Value as RegimeWeedControl;
-                _availableWeedControlIntensityGroups = reg.WeedControlIntensityGroups;
+                RegimeWeedControl regimeWeedControl = _rotationWeedControl.RegimeEventReference.Value as RegimeWeedControl;
+                _availableWeedControlIntensityGroups = regimeWeedControl.WeedControlIntensityGroups;
 
                 // Starts on the group whose intensity matches the stored one. It is null when no
                 // group matches.

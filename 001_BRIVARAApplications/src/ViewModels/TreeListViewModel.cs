@@ -29,8 +29,8 @@ namespace BRIVARA.Applications.ViewModels {
 
             _treeViewModels = new ObservableCollection<TreeViewModel>();
             // Subscribing here means each view model added later gets its validity change handler
-            // attached in TreesCollectionChanged.
-            _treeViewModels.CollectionChanged += TreesCollectionChanged;
+            // attached in TreeViewModelsCollectionChanged.
+            _treeViewModels.CollectionChanged += TreeViewModelsCollectionChanged;
         }
 
         public ObservableCollection<TreeViewModel> TreeViewModels {
@@ -91,7 +91,7 @@ namespace BRIVARA.Applications.ViewModels {
             IsValid = isValid;
         }
 
-        private void TreesCollectionChanged(object sender, NotifyCollectionChangedEventArgs e) {
+        private void TreeViewModelsCollectionChanged(object sender, NotifyCollectionChangedEventArgs e) {
             switch (e.Action) {
                 case NotifyCollectionChangedAction.Add: {
                     foreach (TreeViewModel item in e.NewItems) {
