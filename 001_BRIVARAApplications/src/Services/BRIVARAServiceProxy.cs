@@ -11,7 +11,7 @@ namespace BRIVARA.Applications.Services {
   [Export(typeof(INCATServiceProxy))]
     public class BRIVARAServiceProxy : INCATServiceProxy {
         #region Instance Variables
-        private readonly BRIVARAWebServiceProxy _BRIVARAWebServiceProxy;
+        private readonly BRIVARAWebServiceProxy _brivaraWebServiceProxy;
         #endregion
 
         #region Construction
@@ -20,13 +20,13 @@ namespace BRIVARA.Applications.Services {
         /// </summary>
         public BRIVARAServiceProxy() {
           
-                _BRIVARAWebServiceProxy = new BRIVARAWebServiceProxy();
+                _brivaraWebServiceProxy = new BRIVARAWebServiceProxy();
                 // The handlers are attached once here; each call forwards the client's sender and
                 // arguments unchanged.
-                _BRIVARAWebServiceProxy.GetServiceInfoCompleted += BrivaraServiceClientGetServiceInfoCompleted;
-                _BRIVARAWebServiceProxy.GetSiteInfoCompleted += BrivaraServiceClientGetSiteInfoCompleted;
-                _BRIVARAWebServiceProxy.GetLocationSpeciesRegimesCompleted += BrivaraServiceClientGetLocationSpeciesRegimesCompleted;
-                _BRIVARAWebServiceProxy.GetRegimeDetailsCompleted += BrivaraServiceClientGetRegimeDetailsCompleted;
+                _brivaraWebServiceProxy.GetServiceInfoCompleted += BrivaraServiceClientGetServiceInfoCompleted;
+                _brivaraWebServiceProxy.GetSiteInfoCompleted += BrivaraServiceClientGetSiteInfoCompleted;
+                _brivaraWebServiceProxy.GetLocationSpeciesRegimesCompleted += BrivaraServiceClientGetLocationSpeciesRegimesCompleted;
+                _brivaraWebServiceProxy.GetRegimeDetailsCompleted += BrivaraServiceClientGetRegimeDetailsCompleted;
         }
         #endregion
         #region Instance Members
@@ -75,29 +75,29 @@ namespace BRIVARA.Applications.Services {
       /// The only synchronous call here; it blocks until the service replies.
       /// </summary>
       public ServiceInfo GetServiceInfo() {
-        return _BRIVARAWebServiceProxy.GetServiceInfo();
+        return _brivaraWebServiceProxy.GetServiceInfo();
       }
 
       public void GetServiceInfoAsync() {
-            _BRIVARAWebServiceProxy.GetServiceInfoAsync();
+            _brivaraWebServiceProxy.GetServiceInfoAsync();
         }
 
         /// <summary>
         /// Longitude comes before latitude, unlike the usual latitude-then-longitude order.
         /// </summary>
         public void GetSiteInfoAsync(double lon, double lat) {
-            _BRIVARAWebServiceProxy.GetSiteInfoAsync(lon, lat);
+            _brivaraWebServiceProxy.GetSiteInfoAsync(lon, lat);
         }
 
         public void GetLocationSpeciesRegimesAsync(double lon, double lat, string speciesId) {
-            _BRIVARAWebServiceProxy.GetLocationSpeciesRegimesAsync(lon, lat, speciesId);
+            _brivaraWebServiceProxy.GetLocationSpeciesRegimesAsync(lon, lat, speciesId);
         }
 
         /// <summary>
         /// Results arrive through GetRegimeDetailsCompleted, not a return value.
         /// </summary>
         public void GetRegimeDetailsAsync(double lon, double lat, int regimeId) {
-            _BRIVARAWebServiceProxy.GetRegimeDetailsAsync(lon, lat, regimeId);
+            _brivaraWebServiceProxy.GetRegimeDetailsAsync(lon, lat, regimeId);
         }
       #endregion
     }

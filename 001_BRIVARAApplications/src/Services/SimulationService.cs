@@ -46,8 +46,8 @@ namespace BRIVARA.Applications.Services
         public SimulationService()
         {
             IsBusy = false;
-            _telWorker.DoWork += WorkerDoWork;
-            _telWorker.RunWorkerCompleted += WorkerRunWorkerCompleted;
+            _worker.DoWork += WorkerDoWork;
+            _worker.RunWorkerCompleted += WorkerRunWorkerCompleted;
         }
 
         #region ISimulationService Members
@@ -70,7 +70,7 @@ namespace BRIVARA.Applications.Services
         /// This worker is wired up but never started here; SimulateStandAsync uses the delegate
         /// below.
         /// </summary>
-        private BackgroundWorker _telWorker = new BackgroundWorker();
+        private BackgroundWorker _worker = new BackgroundWorker();
         private delegate ResultSet SimulateStandWorkerDelegate(BRIVARAStand stand);
         #endregion
 

@@ -21,36 +21,36 @@ namespace BRIVARA.Applications.Services
             lock(Mutex)
             {
                 //We need to create a separate thread in order for the dispatcher to work properly
-                var ev = new AutoResetEvent(false);
-                var vm = new SplashScreenViewModel();
-                var t = new Thread(() =>
+                var threadStarted = new AutoResetEvent(false);
+                var viewModel = new SplashScreenViewModel();
+                var thread = new Thread(() =>
                                        {
                                            // The event is signalled before the window exists, so
                                            // the caller resumes once the thread is running, not
                                            // once the view is shown.
-                                           ev.Set();
+                                           threadStarted.Set();
                                            Dispatcher.CurrentDispatcher.BeginInvoke(
                                                new Action(() =>
                                                               {
                                                                   // Queued work runs only after Dispatcher.Run starts
                                                                   // below, on the splash thread, so the view is built
                                                                   // and owned by that thread.
-                                                                  vm.View = container.GetExportedValue<ISplashScreen>();
-                                                                  vm.Dispatcher = Dispatcher.CurrentDispatcher;
-                                                                  vm.Show();
+                                                                  viewModel.View = container.GetExportedValue<ISplashScreen>();
+                                                                  viewModel.Dispatcher = Dispatcher.CurrentDispatcher;
+                                                                  viewModel.Show();
                                                               }));
                                            Dispatcher.Run();
                                        });
-                t.SetApartmentState(ApartmentState.STA);
+                thread.SetApartmentState(ApartmentState.STA);
                 // A background thread never keeps the process alive after the main application
                 // exits.
-                t.IsBackground = true;
-                t.Start();
+                thread.IsBackground = true;
+                thread.Start();
                 // The caller gets the view model back before it has a View or Dispatcher.
-                ev.WaitOne();
-                ev.Dispose();
+                threadStarted.WaitOne();
+                threadStarted.Dispose();
 
-                return vm;
+                return viewModel;
             }
         }
     }
