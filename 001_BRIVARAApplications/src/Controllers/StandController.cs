@@ -983,7 +983,7 @@ namespace BRIVARA.Applications.Controllers {
             finally
             {
                 if (xmlWriter != null)
-                    ((IDisposable)xmlWriter).Dispose();
+                    xmlWriter.Dispose();
             }
         }
 
@@ -1038,7 +1038,7 @@ namespace BRIVARA.Applications.Controllers {
                     xmlReader.ReadStartElement("BRIVARAStand");
                     var count = 0;
                     var buffer = new byte[1000];
-                    while ((count = xmlReader.ReadContentAsBase64(buffer, 0, 1000)) > 0) {
+                    while ((count = xmlReader.ReadContentAsBase64(buffer, 0, buffer.Length)) > 0) {
                         stream.Write(buffer, 0, count);
                     }
                     stream.Position = 0;
