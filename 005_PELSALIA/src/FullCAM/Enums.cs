@@ -1,3 +1,6 @@
+using System;
+using System.Runtime.InteropServices;
+
 namespace PELSALIA.FullCAM
 {
     /// <summary>
@@ -47,5 +50,72 @@ namespace PELSALIA.FullCAM
         /// The color is invalid or unspecified
         /// </summary>
         clMax = 0x7FFFFFFF
+    }
+}
+namespace PELSALIA.FullCAM
+{
+    public enum AgeIndexTypeEnum
+    {
+        MaxAge = 2,
+        AvgAge = 1
+    }
+
+    public enum AirTempTypeEnum
+    {
+        Direct = 1,
+        Blank = 0
+    }
+
+    /// <summary>
+    /// The return value is marshalled as a one-byte bool for the native caller.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public delegate bool CallBackDelegate(double complete, string message, ValueType data);
+
+    public enum DateOriginEnum
+    {
+        Sprout = 2,
+        StartSim = 1,
+        Calendar = 0
+    }
+
+    public enum EventTypeEnum
+    {
+        Term = 14,
+        PlnF = 6,
+        Chop = 13,
+        TmtF = 12,
+        FFrc = 9,
+        FireEvent = 1,
+        Thin = 0,
+        CHOP = Chop,
+        TERM = Term,
+        FIRF = FireEvent,
+        THIN = Thin
+    }
+
+    public enum ExtrapolationMethodEnum
+    {
+        AverageYear = 2,
+        CycleYears = 1,
+        NearestYear = 0
+    }
+
+    public enum FrFracTypeEnum
+    {
+        FracTYF = 3,
+        FracConst = 1
+    }
+
+    public enum GrowthModeEnum
+    {
+        Yield = 1,
+        Blank = 0
+    }
+
+    public enum InitStemTypeEnum
+    {
+        Volume = 1,
+        Mass = 0
     }
 }

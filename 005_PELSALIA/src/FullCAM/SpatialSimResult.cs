@@ -1,0 +1,109 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace PELSALIA.FullCAM
+{
+	public class SpatialSimErrorSetSet
+	{
+		internal unsafe SpaErrSetSet* _sess;
+
+		internal unsafe SpatialSimErrorSetSet(SpaErrSetSet* sess)
+		{
+			_sess = sess;
+		}
+	}
+
+	public class SpatialSimResult : IDisposable
+	{
+		internal unsafe SpaSimResult* _ssr;
+
+		internal bool _deleteSSR;
+
+		/// <summary>
+		/// Every read wraps the error block at offset 568 inside the native result in a new object
+		/// that does not own that memory.
+		/// </summary>
+		public unsafe SpatialSimErrorSetSet SimulationErrors => new SpatialSimErrorSetSet((SpaErrSetSet*)((nint)_ssr + 568));
+
+		internal unsafe SpatialSimResult(SpaSimResult* ssr)
+		{
+			_ssr = ssr;
+			_deleteSSR = false;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool AccumulateData(SpatialSimResult ssr)
+		{
+			// The argument's data is merged into this result.
+			return NativeModule.AccumulateSimResult(_ssr, ssr._ssr, false);
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool GenerateSimulationReports()
+		{
+			// The native call gives no status, so success is always reported.
+			NativeModule.GenerateSimulationReports(_ssr);
+			return true;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool GenerateKyotoDeforestationReports()
+		{
+			return NativeModule.GenerateKyotoDeforestationReports(_ssr);
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool GenerateNCASNGGIReports()
+		{
+			return NativeModule.GenerateNcasNggiReports(_ssr);
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool GenerateForestConversionReports()
+		{
+			return NativeModule.GenerateForestConversionReports(_ssr);
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
+		{
+			if (b)
+			{
+				SpaSimResult* ssr = _ssr;
+				// Only results this wrapper owns are destroyed; results built from an existing
+				// native pointer leave _deleteSSR false and are never freed here.
+				if (ssr != null && _deleteSSR)
+				{
+					SpaSimResult* ptr = ssr;
+					// The native contents are torn down before the memory itself is released.
+					NativeModule.DestroySimResult(ptr);
+					NativeModule.Delete(ptr);
+				}
+			}
+			else
+			{
+				// The finalizer path goes through ReleaseResult, with the same ownership check as
+				// an explicit Dispose.
+				ReleaseResult();
+			}
+		}
+
+		private unsafe void ReleaseResult()
+		{
+			SpaSimResult* ssr = _ssr;
+			if (ssr != null && _deleteSSR)
+			{
+				SpaSimResult* ptr = ssr;
+				NativeModule.DestroySimResult(ptr);
+				NativeModule.Delete(ptr);
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(b: true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}
