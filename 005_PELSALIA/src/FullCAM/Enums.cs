@@ -87,11 +87,7 @@ namespace PELSALIA.FullCAM
         TmtF = 12,
         FFrc = 9,
         FireEvent = 1,
-        Thin = 0,
-        CHOP = Chop,
-        TERM = Term,
-        FIRF = FireEvent,
-        THIN = Thin
+        Thin = 0
     }
 
     public enum ExtrapolationMethodEnum

@@ -20,7 +20,7 @@ namespace PELSALIA.FullCAM
 		/// Event for chopper rolling. The base constructor creates the native event record, and
 		/// this wrapper then views that record as a native Chop struct.
 		/// </summary>
-		public unsafe Chop() : base(EventTypeEnum.CHOP, false) 
+		public unsafe Chop() : base(EventTypeEnum.Chop, false) 
 		{
 			// The flag records whether the pointer was obtained. If _event.Get() or the cast
 			// throws, the finally block disposes the half-built wrapper so the native record
@@ -87,7 +87,7 @@ namespace PELSALIA.FullCAM
 
 
 		public unsafe Term()
-			: base(EventTypeEnum.TERM, false)
+			: base(EventTypeEnum.Term, false)
 		{
 			// The same pattern as Chop applies: if the pointer is not obtained, Dispose(true)
 			// releases the native record before the exception leaves the constructor.
@@ -149,7 +149,7 @@ namespace PELSALIA.FullCAM
 
 
 		public unsafe FireEvent()
-			: base(EventTypeEnum.FIRF, false)
+			: base(EventTypeEnum.FireEvent, false)
 		{
 			// The flag is set only after the pointer is stored. Any throw before that point
 			// disposes the wrapper in the finally block.
@@ -449,7 +449,7 @@ namespace PELSALIA.FullCAM
 		/// other events.
 		/// </summary>
 		public unsafe Thin()
-			: base(EventTypeEnum.THIN, false)
+			: base(EventTypeEnum.Thin, false)
 		{
 			// If the cast from _event.Get() does not complete, Dispose(true) releases the native
 			// record allocated by the base constructor.
