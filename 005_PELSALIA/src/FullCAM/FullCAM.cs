@@ -767,19 +767,19 @@ namespace PELSALIA.FullCAM
                 }
                 switch(eventBase->tSpec)
                 {
-                    case 0:
+                    case (int)EventTypeEnum.Thin:
                         return new Thin((global::Thin*)eventBase);
-                    case 1:
+                    case (int)EventTypeEnum.FireEvent:
                         return new FireEvent((global::FirF*)eventBase);
-                    case 6:
+                    case (int)EventTypeEnum.PlnF:
                         return new PlnF((global::PlnF*)eventBase);
-                    case 9:
+                    case (int)EventTypeEnum.FFrc:
                         return new FFrc((global::FFrc*)eventBase);
-                    case 12:
+                    case (int)EventTypeEnum.TmtF:
                         return new TmtF((global::TmtF*)eventBase);
-                    case 13:
+                    case (int)EventTypeEnum.Chop:
                         return new Chop((global::Chop*)eventBase);
-                    case 14:
+                    case (int)EventTypeEnum.Term:
                         return new Term((global::Term*)eventBase);
                     default:
                         throw new Exception("Invalid SpecT enumeration value");
