@@ -157,7 +157,7 @@ namespace PELSALIA.FullCAM
                 return new OutputSet(doc, doc->outSetRes.outSet);
             }
 
-            return (PELSALIA.FullCAM.OutputSet)(null);
+            return null;
         }
         #endregion
 
@@ -209,7 +209,7 @@ namespace PELSALIA.FullCAM
                 var instance = (uint)_doc->tileDoc;
                 return instance != uint.MinValue
                            ? new SpatialTile(_doc->tileDoc)
-                           : (SpatialTile)(null);
+                           : null;
             }
         }
         public unsafe PELSALIA.FullCAM.OutWinSet SpaOutputWindowSet
@@ -219,7 +219,7 @@ namespace PELSALIA.FullCAM
                 Doc* doc = _doc;
                 // outWinSetExists is the native flag for the output window set. When it is zero no
                 // wrapper is made.
-                return doc->outWinSetExists != 0 ? new OutWinSet(doc->outWinSet) : (OutWinSet)null;
+                return doc->outWinSetExists != 0 ? new OutWinSet(doc->outWinSet) : null;
             }
         }
     }
@@ -310,7 +310,7 @@ namespace PELSALIA.FullCAM
                 var instance = (uint)_doc->timing;
                 return instance != uint.MinValue
                            ? new Timing(_doc->timing)
-                           : (Timing)(null);
+                           : null;
             }
         }
         public unsafe PELSALIA.FullCAM.Build DataBuilder
@@ -320,7 +320,7 @@ namespace PELSALIA.FullCAM
                 var instance = (uint)_doc->build;
                 return instance != uint.MinValue
                            ? new Build(_doc->build)
-                           : (Build)(null);
+                           : null;
             }
         }
         public unsafe SiteData Site
@@ -330,7 +330,7 @@ namespace PELSALIA.FullCAM
                 var instance = (uint)_doc->siteData;
                 return instance != uint.MinValue
                            ? new SiteData(_doc->siteData)
-                           : (SiteData)(null);
+                           : null;
             }
         }
         public unsafe SpeciesSet SpeciesSet
@@ -351,7 +351,7 @@ namespace PELSALIA.FullCAM
                 var instance = (uint)_doc->initConds;
                 return instance != uint.MinValue
                            ? new InitialConditions(_doc->initConds)
-                           : (InitialConditions)(null);
+                           : null;
             }
         }
 
@@ -363,7 +363,7 @@ namespace PELSALIA.FullCAM
                 var instance = (uint)doc->inputEvents;
                 return instance != uint.MinValue
                            ? new EventQueue(doc, doc->inputEvents)
-                           : (EventQueue)(null);
+                           : null;
             }
         }
     }
@@ -815,7 +815,7 @@ namespace PELSALIA.FullCAM
             // is left alone, because it may already belong to a queue.
             if (b)
             {
-                ((IDisposable)_event).Dispose();
+                _event.Dispose();
             }
             }
         public void Dispose()

@@ -13,7 +13,7 @@ namespace PELSALIA.FullCAM {
         /// first property access.
         /// </summary>
         internal unsafe InitialForestProducts(InitProdF* initProdF) {
-            _initProdF = (InitProdF*)initProdF;
+            _initProdF = initProdF;
         }
 
         /// <summary>
@@ -22,64 +22,64 @@ namespace PELSALIA.FullCAM {
         /// </summary>
         public unsafe double? fuelCMInitF {
             get {
-                return ((InitProdF*)_initProdF)->fuelCMInitF.AsNullable();
+                return _initProdF->fuelCMInitF.AsNullable();
             }
             set {
-                ((InitProdF*)_initProdF)->fuelCMInitF = value.AsBlank();
+                _initProdF->fuelCMInitF = value.AsBlank();
             }
         }
 
         public unsafe double? paprCMInitF {
             get {
-                return ((InitProdF*)_initProdF)->paprCMInitF.AsNullable();
+                return _initProdF->paprCMInitF.AsNullable();
             }
             set {
-                ((InitProdF*)_initProdF)->paprCMInitF = value.AsBlank();
+                _initProdF->paprCMInitF = value.AsBlank();
             }
         }
 
         public unsafe double? packCMInitF {
             get {
-                return ((InitProdF*)_initProdF)->packCMInitF.AsNullable();
+                return _initProdF->packCMInitF.AsNullable();
             }
             set {
-                ((InitProdF*)_initProdF)->packCMInitF = value.AsBlank();
+                _initProdF->packCMInitF = value.AsBlank();
             }
         }
 
         public unsafe double? furnCMInitF {
             get {
-                return ((InitProdF*)_initProdF)->furnCMInitF.AsNullable();
+                return _initProdF->furnCMInitF.AsNullable();
             }
             set {
-                ((InitProdF*)_initProdF)->furnCMInitF = value.AsBlank();
+                _initProdF->furnCMInitF = value.AsBlank();
             }
         }
 
         public unsafe double? fibrCMInitF {
             get {
-                return ((InitProdF*)_initProdF)->fibrCMInitF.AsNullable();
+                return _initProdF->fibrCMInitF.AsNullable();
             }
             set {
-                ((InitProdF*)_initProdF)->fibrCMInitF = value.AsBlank();
+                _initProdF->fibrCMInitF = value.AsBlank();
             }
         }
 
         public unsafe double? consCMInitF {
             get {
-                return ((InitProdF*)_initProdF)->consCMInitF.AsNullable();
+                return _initProdF->consCMInitF.AsNullable();
             }
             set {
-                ((InitProdF*)_initProdF)->consCMInitF = value.AsBlank();
+                _initProdF->consCMInitF = value.AsBlank();
             }
         }
 
         public unsafe double? resiCMInitF {
             get {
-                return ((InitProdF*)_initProdF)->resiCMInitF.AsNullable();
+                return _initProdF->resiCMInitF.AsNullable();
             }
             set {
-                ((InitProdF*)_initProdF)->resiCMInitF = value.AsBlank();
+                _initProdF->resiCMInitF = value.AsBlank();
             }
         }
 
@@ -89,64 +89,64 @@ namespace PELSALIA.FullCAM {
         /// </summary>
         public unsafe double? fuelLfCMInitF {
             get {
-                return ((InitProdF*)_initProdF)->fuelLfCMInitF.AsNullable();
+                return _initProdF->fuelLfCMInitF.AsNullable();
             }
             set {
-                ((InitProdF*)_initProdF)->fuelLfCMInitF = value.AsBlank();
+                _initProdF->fuelLfCMInitF = value.AsBlank();
             }
         }
 
         public unsafe double? paprLfCMInitF {
             get {
-                return ((InitProdF*)_initProdF)->paprLfCMInitF.AsNullable();
+                return _initProdF->paprLfCMInitF.AsNullable();
             }
             set {
-                ((InitProdF*)_initProdF)->paprLfCMInitF = value.AsBlank();
+                _initProdF->paprLfCMInitF = value.AsBlank();
             }
         }
 
         public unsafe double? packLfCMInitF {
             get {
-                return ((InitProdF*)_initProdF)->packLfCMInitF.AsNullable();
+                return _initProdF->packLfCMInitF.AsNullable();
             }
             set {
-                ((InitProdF*)_initProdF)->packLfCMInitF = value.AsBlank();
+                _initProdF->packLfCMInitF = value.AsBlank();
             }
         }
 
         public unsafe double? furnLfCMInitF {
             get {
-                return ((InitProdF*)_initProdF)->furnLfCMInitF.AsNullable();
+                return _initProdF->furnLfCMInitF.AsNullable();
             }
             set {
-                ((InitProdF*)_initProdF)->furnLfCMInitF = value.AsBlank();
+                _initProdF->furnLfCMInitF = value.AsBlank();
             }
         }
 
         public unsafe double? fibrLfCMInitF {
             get {
-                return ((InitProdF*)_initProdF)->fibrLfCMInitF.AsNullable();
+                return _initProdF->fibrLfCMInitF.AsNullable();
             }
             set {
-                ((InitProdF*)_initProdF)->fibrLfCMInitF = value.AsBlank();
+                _initProdF->fibrLfCMInitF = value.AsBlank();
             }
         }
 
         public unsafe double? consLfCMInitF {
             get {
-                return ((InitProdF*)_initProdF)->consLfCMInitF.AsNullable();
+                return _initProdF->consLfCMInitF.AsNullable();
             }
             set {
-                ((InitProdF*)_initProdF)->consLfCMInitF = value.AsBlank();
+                _initProdF->consLfCMInitF = value.AsBlank();
             }
         }
 
         public unsafe double? resiLfCMInitF {
             get {
-                return ((InitProdF*)_initProdF)->resiLfCMInitF.AsNullable();
+                return _initProdF->resiLfCMInitF.AsNullable();
             }
             set {
-                ((InitProdF*)_initProdF)->resiLfCMInitF = value.AsBlank();
+                _initProdF->resiLfCMInitF = value.AsBlank();
             }
         }
 

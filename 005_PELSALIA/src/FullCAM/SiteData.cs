@@ -8,7 +8,7 @@ namespace PELSALIA.FullCAM {
     public class SiteData { [DebuggerBrowsable(DebuggerBrowsableState.Never)] private unsafe Site* _site;
 
         internal unsafe SiteData(Site* site) {
-            _site = (Site*)site;
+            _site = site;
         }
 
         public unsafe TimeSeries ForestProductivity {

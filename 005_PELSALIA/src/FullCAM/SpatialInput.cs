@@ -8,7 +8,7 @@ namespace PELSALIA.FullCAM {
     public class SpatialInput { internal unsafe SIn* _sin;
 
         internal unsafe SpatialInput(SIn* sin) {
-            _sin = (SIn*)sin;
+            _sin = sin;
         }
 
         public unsafe InputTypeEnum InputType {

@@ -7,7 +7,7 @@ namespace PELSALIA.FullCAM {
     public class SpatialTile {  internal unsafe Tile* _tile;
 
         internal unsafe SpatialTile(Tile* tile) {
-            _tile = (Tile*)tile;
+            _tile = tile;
         }
 
         public unsafe string PolicyName {

@@ -9,7 +9,7 @@ namespace PELSALIA.FullCAM {
     public partial class SpeciesSet: ICollection<Species> { [DebuggerBrowsable(DebuggerBrowsableState.Never)] private unsafe SpecSet* _specSet;
 
         internal unsafe SpeciesSet(SpecSet* specSet) {
-            _specSet = (SpecSet*)specSet;
+            _specSet = specSet;
         }
         public virtual unsafe int Count {
             get {

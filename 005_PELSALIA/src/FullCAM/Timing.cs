@@ -8,7 +8,7 @@ namespace PELSALIA.FullCAM {
     public class Timing { [DebuggerBrowsable(DebuggerBrowsableState.Never)] private unsafe global::Timing* _timing;
 
         internal unsafe Timing(global::Timing* timing) {
-            _timing = (global::Timing*)timing;
+            _timing = timing;
         }
 
         /// <summary>

@@ -13,7 +13,7 @@ namespace PELSALIA.FullCAM {
     public sealed partial class Fot : IList<double?> { [DebuggerBrowsable(DebuggerBrowsableState.Never)] private unsafe global::Fot* _fot;
 
         internal unsafe Fot(global::Fot* fot) {
-            _fot = (global::Fot*)fot;
+            _fot = fot;
         }
 
 

@@ -9,7 +9,7 @@ namespace PELSALIA.FullCAM {
     public class OutWin { internal unsafe global::OutWin* _outWin;
 
         internal unsafe OutWin(global::OutWin* outWin) {
-            _outWin = (global::OutWin*)outWin;
+            _outWin = outWin;
         }
 
 
@@ -23,7 +23,7 @@ namespace PELSALIA.FullCAM {
     public class OutWinSet : ICollection<OutWin> { private unsafe global::OutWinSet* _outWinSet;
 
         internal unsafe OutWinSet(global::OutWinSet* outWinSet) {
-            _outWinSet = (global::OutWinSet*)outWinSet;
+            _outWinSet = outWinSet;
         }
 
 

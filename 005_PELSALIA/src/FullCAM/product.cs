@@ -9,7 +9,7 @@ namespace PELSALIA.FullCAM {
     public class Product { [DebuggerBrowsable(DebuggerBrowsableState.Never)] unsafe private protected global::Product* _product;
 
         internal unsafe Product(global::Product* product) {
-            _product = (global::Product*)product;
+            _product = product;
         }
 
         /// <summary>

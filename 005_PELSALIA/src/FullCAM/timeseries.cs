@@ -9,7 +9,7 @@ namespace PELSALIA.FullCAM {
     public class TimeSeries { [DebuggerBrowsable(DebuggerBrowsableState.Never)] private unsafe global::TimeSeries* _timeSeries;
 
         internal unsafe TimeSeries(global::TimeSeries* timeSeries) {
-            _timeSeries = (global::TimeSeries*)timeSeries;
+            _timeSeries = timeSeries;
         }
 
         public unsafe InputTypeEnum InputType {
