@@ -101,8 +101,7 @@ namespace PELSALIA.FullCAM
             {
                 // Each wrapper getter returns null when the native pointer is zero. The pointer is
                 // cast to uint for that test, so only the low 32 bits are compared.
-                var instance = (uint)_doc->MetaData;
-                return instance != uint.MinValue ? new PELSALIA.FullCAM.MetaData(_doc->MetaData) : null;
+                return (uint)_doc->MetaData != uint.MinValue ? new PELSALIA.FullCAM.MetaData(_doc->MetaData) : null;
             }
         }
 		public unsafe bool IsReady
@@ -118,15 +117,13 @@ namespace PELSALIA.FullCAM
 		/// </summary>
 		public unsafe bool Save(Stream outStream)
 		{
-			BinaryWriter outStrm = null;
-
 			/* Save documents */
 			DocDoSave(_doc);
 
             var marshMot = DataTransfer.marshMot;
 			var buffer = new byte[marshMot->dataLength];
 			Marshal.Copy(marshMot->data, buffer, 0, marshMot->dataLength);
-            outStrm = new BinaryWriter(outStream);
+            var outStrm = new BinaryWriter(outStream);
 			outStrm.Write(buffer);
 			outStrm.Close();
 
@@ -139,8 +136,7 @@ namespace PELSALIA.FullCAM
 		/// </summary>
 		public unsafe bool PrepareEvents()
 		{
-			Doc* doc = _doc;
-			return EventQSchedule(doc->inputEvents, doc, false, false);
+			return EventQSchedule(_doc->inputEvents, _doc, false, false);
 		}
         /// <summary>
         /// Returns null when the model check fails. On success the returned OutputSet points into
@@ -153,8 +149,7 @@ namespace PELSALIA.FullCAM
             {
                 /* Simulation of document "_doc" run */
                 DocDoRunXInner(_doc);
-                Doc* doc = _doc;
-                return new OutputSet(doc, doc->outSetRes.outSet);
+                return new OutputSet(_doc, _doc->outSetRes.outSet);
             }
 
             return null;
@@ -206,8 +201,7 @@ namespace PELSALIA.FullCAM
         {
             get
             {
-                var instance = (uint)_doc->tileDoc;
-                return instance != uint.MinValue
+                return (uint)_doc->tileDoc != uint.MinValue
                            ? new SpatialTile(_doc->tileDoc)
                            : null;
             }
@@ -216,10 +210,9 @@ namespace PELSALIA.FullCAM
         {
             get
             {
-                Doc* doc = _doc;
                 // outWinSetExists is the native flag for the output window set. When it is zero no
                 // wrapper is made.
-                return doc->outWinSetExists != 0 ? new OutWinSet(doc->outWinSet) : null;
+                return _doc->outWinSetExists != 0 ? new OutWinSet(_doc->outWinSet) : null;
             }
         }
     }
@@ -307,8 +300,7 @@ namespace PELSALIA.FullCAM
         {
             get
             {
-                var instance = (uint)_doc->timing;
-                return instance != uint.MinValue
+                return (uint)_doc->timing != uint.MinValue
                            ? new Timing(_doc->timing)
                            : null;
             }
@@ -317,8 +309,7 @@ namespace PELSALIA.FullCAM
         {
             get
             {
-                var instance = (uint)_doc->build;
-                return instance != uint.MinValue
+                return (uint)_doc->build != uint.MinValue
                            ? new Build(_doc->build)
                            : null;
             }
@@ -327,8 +318,7 @@ namespace PELSALIA.FullCAM
         {
             get
             {
-                var instance = (uint)_doc->siteData;
-                return instance != uint.MinValue
+                return (uint)_doc->siteData != uint.MinValue
                            ? new SiteData(_doc->siteData)
                            : null;
             }
@@ -337,8 +327,7 @@ namespace PELSALIA.FullCAM
         {
             get
             {
-                var instance = (uint)_doc->speciesSet;
-                return instance != uint.MinValue
+                return (uint)_doc->speciesSet != uint.MinValue
                            ? new SpeciesSet(_doc->speciesSet)
                            : null;
             }
@@ -348,8 +337,7 @@ namespace PELSALIA.FullCAM
         {
             get
             {
-                var instance = (uint)_doc->initConds;
-                return instance != uint.MinValue
+                return (uint)_doc->initConds != uint.MinValue
                            ? new InitialConditions(_doc->initConds)
                            : null;
             }
@@ -359,10 +347,8 @@ namespace PELSALIA.FullCAM
         {
             get
             {
-                Doc* doc = _doc;
-                var instance = (uint)doc->inputEvents;
-                return instance != uint.MinValue
-                           ? new EventQueue(doc, doc->inputEvents)
+                return (uint)_doc->inputEvents != uint.MinValue
+                           ? new EventQueue(_doc, _doc->inputEvents)
                            : null;
             }
         }
@@ -439,8 +425,7 @@ namespace PELSALIA.FullCAM
         {
             get
             {
-                OutSet* outSet = _outSet;
-                return (outSet != null ? new Timing(&outSet->timingMem) : null);
+                return (_outSet != null ? new Timing(&_outSet->timingMem) : null);
             }
         }
         #endregion
@@ -542,9 +527,8 @@ namespace PELSALIA.FullCAM
             /// </summary>
             public virtual bool MoveNext()
             {
-                var cursor = _cursor;
-                if (cursor < _arr.Length)
-                    _cursor = cursor + 1;
+                if (_cursor < _arr.Length)
+                    _cursor++;
 
                 return _cursor != _arr.Length;
             }
@@ -562,9 +546,8 @@ namespace PELSALIA.FullCAM
                 // reached; otherwise it throws InvalidOperationException.
                 get
                 {
-                    var cursor = _cursor;
-                    if ((cursor >= 0) && (cursor != _arr.Length))
-                        return _arr[cursor];
+                    if ((_cursor >= 0) && (_cursor != _arr.Length))
+                        return _arr[_cursor];
                     else
                         throw new InvalidOperationException();
                 }
@@ -627,9 +610,8 @@ namespace PELSALIA.FullCAM
 
             public virtual bool MoveNext()
             {
-                var cursor = _cursor;
-                if (cursor < _arr.Length)
-                    _cursor = cursor + 1;
+                if (_cursor < _arr.Length)
+                    _cursor++;
 
                 return _cursor != _arr.Length;
             }
@@ -644,9 +626,8 @@ namespace PELSALIA.FullCAM
             {
                 get
                 {
-                    var cursor = _cursor;
-                    if ((cursor >= 0) && (cursor != _arr.Length))
-                        return _arr[cursor];
+                    if ((_cursor >= 0) && (_cursor != _arr.Length))
+                        return _arr[_cursor];
                     else
                         throw new InvalidOperationException();
                 }

@@ -35,15 +35,13 @@ namespace PELSALIA.FullCAM
 			{
 				get
 				{
-					int cursor = _cursor;
 					// The cursor is -1 before the first MoveNext and equals the length after the
 					// last, and both states throw here.
-					if (cursor >= 0)
+					if (_cursor >= 0)
 					{
-						SpatialInput[] arr = _arr;
-						if (cursor != arr.Length)
+						if (_cursor != _arr.Length)
 						{
-							return arr[cursor];
+							return _arr[_cursor];
 						}
 					}
 					throw new InvalidOperationException();
@@ -64,15 +62,13 @@ namespace PELSALIA.FullCAM
 			[return: MarshalAs(UnmanagedType.U1)]
 			public virtual bool MoveNext()
 			{
-				int cursor = _cursor;
-				SpatialInput[] arr = _arr;
 				// MoveNext stops advancing once the cursor equals the array length, so repeated
 				// calls past the end keep returning false and never push the cursor out of range.
-				if (cursor < arr.Length)
+				if (_cursor < _arr.Length)
 				{
-					_cursor = cursor + 1;
+					_cursor++;
 				}
-				return _cursor != arr.Length;
+				return _cursor != _arr.Length;
 			}
 
 			public virtual object Current

@@ -70,15 +70,13 @@ namespace PELSALIA.FullCAM
 		{
 			if (b)
 			{
-				SpaSimResult* ssr = _ssr;
 				// Only results this wrapper owns are destroyed; results built from an existing
 				// native pointer leave _deleteSSR false and are never freed here.
-				if (ssr != null && _deleteSSR)
+				if (_ssr != null && _deleteSSR)
 				{
-					SpaSimResult* ptr = ssr;
 					// The native contents are torn down before the memory itself is released.
-					NativeModule.DestroySimResult(ptr);
-					NativeModule.Delete(ptr);
+					NativeModule.DestroySimResult(_ssr);
+					NativeModule.Delete(_ssr);
 				}
 			}
 			else
@@ -91,12 +89,10 @@ namespace PELSALIA.FullCAM
 
 		private unsafe void ReleaseResult()
 		{
-			SpaSimResult* ssr = _ssr;
-			if (ssr != null && _deleteSSR)
+			if (_ssr != null && _deleteSSR)
 			{
-				SpaSimResult* ptr = ssr;
-				NativeModule.DestroySimResult(ptr);
-				NativeModule.Delete(ptr);
+				NativeModule.DestroySimResult(_ssr);
+				NativeModule.Delete(_ssr);
 			}
 		}
 

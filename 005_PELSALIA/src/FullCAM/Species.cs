@@ -28,8 +28,7 @@ namespace PELSALIA.FullCAM
 		{
 			if (specBase == null) return null;
 
-			var speciesType = specBase->speciesType;
-			switch (speciesType)
+			switch (specBase->speciesType)
 			{
 				// Only the forest type is handled here. Any other SpecT value throws, so a new
 				// native species type needs a case added before it can be wrapped.

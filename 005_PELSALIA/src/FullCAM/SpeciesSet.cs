@@ -64,18 +64,15 @@ namespace PELSALIA.FullCAM {
                 _cursor = -1;
             }
             public virtual bool MoveNext() {
-                var arr = _arr;
-                if (_cursor < arr.Length) { _cursor += 1; }
-                return _cursor != arr.Length;
+                if (_cursor < _arr.Length) { _cursor += 1; }
+                return _cursor != _arr.Length;
             }
             public virtual object Current { get { return ((IEnumerator<Species>)this).Current; } }
             Species IEnumerator<Species>.Current {
                 get {
-                    int cursor = _cursor;
-                    if ((cursor >= 0)) {
-                        var arr = _arr;
-                        if ((cursor != arr.Length)) {
-                            return arr[cursor];
+                    if ((_cursor >= 0)) {
+                        if ((_cursor != _arr.Length)) {
+                            return _arr[_cursor];
                         }
                     }
                     throw new InvalidOperationException();

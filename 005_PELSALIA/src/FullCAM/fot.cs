@@ -89,22 +89,19 @@ namespace PELSALIA.FullCAM {
                 _cursor = -1;
             }
             public virtual bool MoveNext() {
-                var arr = _arr;
                 // Stops at Length so further MoveNext calls stay false without overflowing the
                 // cursor.
-                if (_cursor < arr.Length) { _cursor += 1; }
-                return _cursor != arr.Length;
+                if (_cursor < _arr.Length) { _cursor += 1; }
+                return _cursor != _arr.Length;
             }
             public virtual object Current { get { return ((IEnumerator<double?>)this).Current; } }
             double? IEnumerator<double?>.Current {
                 get {
-                    int cursor = _cursor;
                     // Throws before the first MoveNext and after the end, matching the IEnumerator
                     // contract.
-                    if ((cursor >= 0)) {
-                        var arr = _arr;
-                        if ((cursor != arr.Length)) {
-                            return arr[cursor];
+                    if ((_cursor >= 0)) {
+                        if ((_cursor != _arr.Length)) {
+                            return _arr[_cursor];
                         }
                     }
                     throw new InvalidOperationException();

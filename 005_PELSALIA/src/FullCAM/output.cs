@@ -102,10 +102,8 @@ namespace PELSALIA.FullCAM {
         /// </summary>
         public unsafe double[] Data {
             get {
-                double[] retVal;
-                Out* outPtr = _out;
-                retVal = new double[outPtr->varNum];
-                IntPtr maskPtr = new IntPtr(outPtr->maskP);
+                double[] retVal = new double[_out->varNum];
+                IntPtr maskPtr = new IntPtr(_out->maskP);
                 Marshal.Copy(maskPtr, retVal, 0, retVal.Length);
                 return retVal;
             }

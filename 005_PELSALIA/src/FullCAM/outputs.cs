@@ -90,21 +90,18 @@ namespace PELSALIA.FullCAM {
                 _cursor = -1;
             }
             public virtual bool MoveNext() {
-                var arr = _arr;
                 // The cursor stops at Length, so calling MoveNext after the end keeps returning
                 // false.
-                if (_cursor < arr.Length) { _cursor += 1; }
-                return _cursor != arr.Length;
+                if (_cursor < _arr.Length) { _cursor += 1; }
+                return _cursor != _arr.Length;
             }
             public virtual object Current { get { return ((IEnumerator<OutWin>)this).Current; } }
             OutWin IEnumerator<OutWin>.Current {
                 get {
-                    int cursor = _cursor;
                     // Reading Current before the first MoveNext or after the end throws.
-                    if ((cursor >= 0)) {
-                        var arr = _arr;
-                        if ((cursor != arr.Length)) {
-                            return arr[cursor];
+                    if ((_cursor >= 0)) {
+                        if ((_cursor != _arr.Length)) {
+                            return _arr[_cursor];
                         }
                     }
                     throw new InvalidOperationException();
