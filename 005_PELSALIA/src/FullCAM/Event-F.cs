@@ -25,15 +25,15 @@ namespace PELSALIA.FullCAM
 			// The flag records whether the pointer was obtained. If _event.Get() or the cast
 			// throws, the finally block disposes the half-built wrapper so the native record
 			// allocated by the base constructor is released rather than leaked.
-			var flag = false;
+			var constructed = false;
 			try
 			{
 				_chop = (global::Chop*)_event.Get();
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!flag) Dispose(true);
+				if (!constructed) Dispose(true);
 			}
 		}
 
@@ -91,15 +91,15 @@ namespace PELSALIA.FullCAM
 		{
 			// The same pattern as Chop applies: if the pointer is not obtained, Dispose(true)
 			// releases the native record before the exception leaves the constructor.
-			var flag = false;
+			var constructed = false;
 			try
 			{
 				_term = (global::Term*)_event.Get();
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!flag) Dispose(true);
+				if (!constructed) Dispose(true);
 			}
 		}
 
@@ -153,15 +153,15 @@ namespace PELSALIA.FullCAM
 		{
 			// The flag is set only after the pointer is stored. Any throw before that point
 			// disposes the wrapper in the finally block.
-			var flag = false;
+			var constructed = false;
 			try
 			{
 				_firF = (global::FirF*)_event.Get();
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!flag) Dispose(true);
+				if (!constructed) Dispose(true);
 			}
 		}
 
@@ -453,15 +453,15 @@ namespace PELSALIA.FullCAM
 		{
 			// If the cast from _event.Get() does not complete, Dispose(true) releases the native
 			// record allocated by the base constructor.
-			var flag = false;
+			var constructed = false;
 			try
 			{
 				_thin = (global::Thin*)_event.Get();
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!flag) Dispose(true);
+				if (!constructed) Dispose(true);
 			}
 		}
 

@@ -159,7 +159,7 @@ namespace PELSALIA.FullCAM
         #region Public Destructor
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose(bool b)
+        protected virtual void Dispose(bool disposing)
         {
             this.ReleaseDoc();
         }
@@ -181,15 +181,15 @@ namespace PELSALIA.FullCAM
         /// </summary>
         public SpaDocument()
         {
-            bool b = false;
+            bool constructed = false;
             try
             {
                 this.NewBlankDoc(FileT.ftSD);
-                b = true;
+                constructed = true;
             }
             finally
             {
-                if (!b)
+                if (!constructed)
                 {
                     this.Dispose(true);
                 }
@@ -279,16 +279,16 @@ namespace PELSALIA.FullCAM
         /// </summary>
         public PlotDocument()
         {
-            bool b = false;
+            bool constructed = false;
             try
             {
                 this.NewBlankDoc(FileT.ftPD);
                 this.Initialize();
-                b = true;
+                constructed = true;
             }
             finally
             {
-                if (!b)
+                if (!constructed)
                 {
                     this.Dispose(true);
                 }
@@ -556,7 +556,7 @@ namespace PELSALIA.FullCAM
             #endregion
             #region Public Destructor
 
-            protected virtual void Dispose(bool b)
+            protected virtual void Dispose(bool disposing)
             {
             }
 
@@ -634,7 +634,7 @@ namespace PELSALIA.FullCAM
             }
             #endregion
             #region Public Destructor
-            protected virtual void Dispose(bool b)
+            protected virtual void Dispose(bool disposing)
             {
             }
 
@@ -790,11 +790,11 @@ namespace PELSALIA.FullCAM
 			set{_event.op_MemberSelection()->eventDate = ((DateTime)value).AsCalDate();}
 		}
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose(bool b)
+        protected virtual void Dispose(bool disposing)
         {
             // The handle is disposed only on an explicit Dispose. On finalization the native event
             // is left alone, because it may already belong to a queue.
-            if (b)
+            if (disposing)
             {
                 _event.Dispose();
             }
@@ -815,15 +815,15 @@ namespace PELSALIA.FullCAM
         /// </summary>
         public unsafe PlnF() : base(EventOneDefault(EventT.etPLNF, EventQT.eqINPUT), false)
         {
-            bool b = false;
+            bool constructed = false;
             try
             {
                 _plnF = (global::PlnF*)_event.Get();
-                b = true;
+                constructed = true;
             }
             finally
             {
-                if (!b)
+                if (!constructed)
                     this.Dispose(true);
             }
         }
@@ -890,15 +890,15 @@ namespace PELSALIA.FullCAM
         private unsafe global::FFrc* _fFrc;
         public unsafe FFrc() : base(EventOneDefault(EventT.etFFRC, EventQT.eqINPUT), false)
         {
-            bool b = false;
+            bool constructed = false;
             try
             {
                 _fFrc = (global::FFrc*)_event.Get();
-                b = true;
+                constructed = true;
             }
             finally
             {
-                if (!b)
+                if (!constructed)
                     this.Dispose(true);
             }
         }
@@ -920,15 +920,15 @@ namespace PELSALIA.FullCAM
         private unsafe global::TmtF* _tmtF;
         public unsafe TmtF() : base(EventOneDefault(EventT.etTMTF, EventQT.eqINPUT), false)
         {
-            bool b = false;
+            bool constructed = false;
             try
             {
                 _tmtF = (global::TmtF*)_event.Get();
-                b = true;
+                constructed = true;
             }
             finally
             {
-                if (!b)
+                if (!constructed)
                     this.Dispose(true);
             }
         }

@@ -79,13 +79,13 @@ namespace PELSALIA.FullCAM
 				}
 			}
 
-			protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
+			protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 			{
 			}
 
 			public void Dispose()
 			{
-				Dispose(b: true);
+				Dispose(true);
 				GC.SuppressFinalize(this);
 			}
 		}

@@ -66,9 +66,9 @@ namespace PELSALIA.FullCAM
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
+		protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (b)
+			if (disposing)
 			{
 				// Only results this wrapper owns are destroyed; results built from an existing
 				// native pointer leave _deleteSSR false and are never freed here.
@@ -98,7 +98,7 @@ namespace PELSALIA.FullCAM
 
 		public void Dispose()
 		{
-			Dispose(b: true);
+			Dispose(true);
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -83,15 +83,15 @@ namespace PELSALIA.FullCAM
 		/// interrupted by a thread abort.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose(bool b)
+		protected virtual void Dispose(bool disposing)
 		{
 			try
 			{
 			}
 			finally
 			{
-				// The handle is disposed only on the explicit Dispose path, not when b is false.
-				if (b)
+				// The handle is disposed only on the explicit Dispose path, not when disposing is false.
+				if (disposing)
 				{
 					_spec.Dispose();
 				}

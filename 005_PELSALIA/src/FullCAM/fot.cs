@@ -107,7 +107,7 @@ namespace PELSALIA.FullCAM {
                     throw new InvalidOperationException();
                 }
             }
-            protected virtual void Dispose(bool b) {
+            protected virtual void Dispose(bool disposing) {
             }
             public void Dispose() {
                 Dispose(true);

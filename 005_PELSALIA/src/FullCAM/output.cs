@@ -66,20 +66,20 @@ namespace PELSALIA.FullCAM {
                 end++;
             return Module1.rn(text, (uint)(end - text));
         }
-        public static unsafe OutputInfo GetOutputInfo(OutputTypeEnum outputType, Document d) {
+        public static unsafe OutputInfo GetOutputInfo(OutputTypeEnum outputType, Document document) {
             // The enum value indexes the native table unchecked, so it must lie in 0 to 898.
-            return new OutputInfo(d._doc, &Module1.outInfo[(int)outputType]);
+            return new OutputInfo(document._doc, &Module1.outInfo[(int)outputType]);
         }
-        public static unsafe List<OutputInfo> ListOutputInfo(Document d) {
+        public static unsafe List<OutputInfo> ListOutputInfo(Document document) {
             OutInfo* oi;
             List<OutputInfo> outputInfoList = new List<OutputInfo>(OutputTypeCount);
             for (int outT = 0; outT < OutputTypeCount; outT++) {
                 // Only output types the document reports as applicable are listed, so the result
                 // is usually shorter than 899.
-                if (!Module1.zi(d._doc, (OutT)outT))
+                if (!Module1.zi(document._doc, (OutT)outT))
                     continue;
                 oi = &Module1.outInfo[outT];
-                OutputInfo outInfo = new OutputInfo(d._doc, oi);
+                OutputInfo outInfo = new OutputInfo(document._doc, oi);
                 outputInfoList.Add(outInfo);
             }
             return outputInfoList;
@@ -91,9 +91,9 @@ namespace PELSALIA.FullCAM {
         private unsafe Out* _out;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private unsafe Doc* _doc;
-        internal unsafe Output(Doc* doc, Out* oout) {
+        internal unsafe Output(Doc* doc, Out* output) {
             _doc = doc;
-            _out = oout;
+            _out = output;
         }
         public unsafe OutputTypeEnum OutputType { get { return (OutputTypeEnum)_out->outType; } }
         /// <summary>

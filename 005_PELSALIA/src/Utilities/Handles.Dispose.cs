@@ -8,7 +8,7 @@ namespace PELSALIA.Utilities
         /// Deletes the native event unless it was wrapped or handed over with Release.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual unsafe void Dispose(bool b)
+        protected virtual unsafe void Dispose(bool disposing)
         {
             if (!_wrapped && _ptr != null)
                 EventDelete(_ptr);
@@ -22,7 +22,7 @@ namespace PELSALIA.Utilities
         /// Deletes the native species unless it was wrapped or handed over with Release.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual unsafe void Dispose(bool b)
+        protected virtual unsafe void Dispose(bool disposing)
         {
             if (!_wrapped && _ptr != null)
                 SpecDelete(_ptr);
