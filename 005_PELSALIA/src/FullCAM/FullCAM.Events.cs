@@ -51,8 +51,8 @@ namespace PELSALIA.FullCAM
 
         public unsafe string Name
         {
-            get { return NativeText.Get(_event.op_MemberSelection()->name); }
-            set { NativeText.Set(ref _event.op_MemberSelection()->name, value); }
+            get { return NativeText.Get(_event.Get()->name); }
+            set { NativeText.Set(ref _event.Get()->name, value); }
         }
     }
 

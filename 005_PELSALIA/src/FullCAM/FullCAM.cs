@@ -705,7 +705,7 @@ namespace PELSALIA.FullCAM
         /// </summary>
         public virtual unsafe void Add(Event item)
         {
-            EventYearsSet(item._event.op_MemberSelection(), _doc);
+            EventYearsSet(item._event.Get(), _doc);
             EventQAdd(_eventQ, item._event.Release(), AddEventModeT.aemLAST);
         }
         #endregion
@@ -772,22 +772,22 @@ namespace PELSALIA.FullCAM
         /// </summary>
 		public unsafe EventTypeEnum EventType
 		{
-            get { return (EventTypeEnum)_event.op_MemberSelection()->tSpec; }
+            get { return (EventTypeEnum)_event.Get()->tSpec; }
             // Changes only the tag. The native struct keeps its layout, so the new type has to
             // match the event's actual kind.
-            set { _event.op_MemberSelection()->tSpec = (int)value; }
+            set { _event.Get()->tSpec = (int)value; }
 		}
         public unsafe bool IsOn
         {
             [return: MarshalAs(UnmanagedType.U1)]
-			get{return _event.op_MemberSelection()->on;}
+			get{return _event.Get()->on;}
             [param: MarshalAs(UnmanagedType.U1)]
-			set{_event.op_MemberSelection()->on = value;}
+			set{_event.Get()->on = value;}
         }
 		public unsafe ValueType EventDate
 		{
-			get{return _event.op_MemberSelection()->eventDate.AsDateTime();}
-			set{_event.op_MemberSelection()->eventDate = ((DateTime)value).AsCalDate();}
+			get{return _event.Get()->eventDate.AsDateTime();}
+			set{_event.Get()->eventDate = ((DateTime)value).AsCalDate();}
 		}
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose(bool disposing)

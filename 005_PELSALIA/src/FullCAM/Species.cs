@@ -46,29 +46,29 @@ namespace PELSALIA.FullCAM
 		/// </summary>
 		public unsafe SpeciesTypeEnum SpeciesType
 		{
-			get { return (SpeciesTypeEnum)_spec.op_MemberSelection()->speciesType; }
-			set { _spec.op_MemberSelection()->speciesType = (SpecT)value; }
+			get { return (SpeciesTypeEnum)_spec.Get()->speciesType; }
+			set { _spec.Get()->speciesType = (SpecT)value; }
 		}
 
 
 		public unsafe string Name
 		{
-			get { return NativeText.Get(_spec.op_MemberSelection()->name); }
-			set { NativeText.Set(ref _spec.op_MemberSelection()->name, value); }
+			get { return NativeText.Get(_spec.Get()->name); }
+			set { NativeText.Set(ref _spec.Get()->name, value); }
 		}
 
 
 		public unsafe GrowthModeEnum GrowthMode
 		{
-			get { return (GrowthModeEnum)_spec.op_MemberSelection()->growthMode; }
-			set { _spec.op_MemberSelection()->growthMode = (int)value; }
+			get { return (GrowthModeEnum)_spec.Get()->growthMode; }
+			set { _spec.Get()->growthMode = (int)value; }
 		}
 
 
 		public unsafe AgeIndexTypeEnum AgeIndex
 		{
-			get { return (AgeIndexTypeEnum)_spec.op_MemberSelection()->ageIndex; }
-			set { _spec.op_MemberSelection()->ageIndex = (int)value; }
+			get { return (AgeIndexTypeEnum)_spec.Get()->ageIndex; }
+			set { _spec.Get()->ageIndex = (int)value; }
 		}
 
 

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 namespace PELSALIA.Utilities
@@ -17,16 +16,6 @@ namespace PELSALIA.Utilities
         {
             _wrapped = wrapped;
             _ptr = ptr;
-        }
-
-        /// <summary>
-        /// Gives member access to the native event, the same as Get; callers use it for field reads
-        /// and writes.
-        /// </summary>
-        [SpecialName]
-        public unsafe global::Event* op_MemberSelection()
-        {
-            return _ptr;
         }
 
         public unsafe global::Event* Get()

@@ -20,12 +20,6 @@ namespace PELSALIA.Utilities
 		}
 
 
-		public unsafe Spec* op_MemberSelection()
-		{
-			return _ptr;
-		}
-
-
 		public unsafe Spec* Get()
 		{
 			return _ptr;
