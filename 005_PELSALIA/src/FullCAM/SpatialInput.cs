@@ -1,4 +1,3 @@
-using DotNetDataConversions;
 using Debug = System.Diagnostics.Debug;
 
 namespace PELSALIA.FullCAM {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
-using DotNetDataConversions;
 using Debug = System.Diagnostics.Debug;
 
 namespace PELSALIA.FullCAM {

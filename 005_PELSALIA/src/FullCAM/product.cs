@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using DotNetDataConversions;
 
 namespace PELSALIA.FullCAM {
     /// <summary>

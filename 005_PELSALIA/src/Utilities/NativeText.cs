@@ -23,8 +23,3 @@ namespace PELSALIA.Utilities.Internal
         }
     }
 }
-
-// Imported by several wrapper files, which need nothing from it.
-namespace DotNetDataConversions
-{
-}
