@@ -20,20 +20,20 @@ namespace PELSALIA.FullCAM
 		/// Event for chopper rolling. The base constructor creates the native event record, and
 		/// this wrapper then views that record as a native Chop struct.
 		/// </summary>
-		public unsafe Chop() : base(EventTypeEnum.CHOP, false) 
+		public unsafe Chop() : base(EventTypeEnum.Chop, false) 
 		{
 			// The flag records whether the pointer was obtained. If _event.Get() or the cast
 			// throws, the finally block disposes the half-built wrapper so the native record
 			// allocated by the base constructor is released rather than leaked.
-			var flag = false;
+			var constructed = false;
 			try
 			{
 				_chop = (global::Chop*)_event.Get();
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!flag) Dispose(true);
+				if (!constructed) Dispose(true);
 			}
 		}
 
@@ -87,19 +87,19 @@ namespace PELSALIA.FullCAM
 
 
 		public unsafe Term()
-			: base(EventTypeEnum.TERM, false)
+			: base(EventTypeEnum.Term, false)
 		{
 			// The same pattern as Chop applies: if the pointer is not obtained, Dispose(true)
 			// releases the native record before the exception leaves the constructor.
-			var flag = false;
+			var constructed = false;
 			try
 			{
 				_term = (global::Term*)_event.Get();
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!flag) Dispose(true);
+				if (!constructed) Dispose(true);
 			}
 		}
 
@@ -149,19 +149,19 @@ namespace PELSALIA.FullCAM
 
 
 		public unsafe FireEvent()
-			: base(EventTypeEnum.FIRF, false)
+			: base(EventTypeEnum.FireEvent, false)
 		{
 			// The flag is set only after the pointer is stored. Any throw before that point
 			// disposes the wrapper in the finally block.
-			var flag = false;
+			var constructed = false;
 			try
 			{
 				_firF = (global::FirF*)_event.Get();
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!flag) Dispose(true);
+				if (!constructed) Dispose(true);
 			}
 		}
 
@@ -449,19 +449,19 @@ namespace PELSALIA.FullCAM
 		/// other events.
 		/// </summary>
 		public unsafe Thin()
-			: base(EventTypeEnum.THIN, false)
+			: base(EventTypeEnum.Thin, false)
 		{
 			// If the cast from _event.Get() does not complete, Dispose(true) releases the native
 			// record allocated by the base constructor.
-			var flag = false;
+			var constructed = false;
 			try
 			{
 				_thin = (global::Thin*)_event.Get();
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!flag) Dispose(true);
+				if (!constructed) Dispose(true);
 			}
 		}
 

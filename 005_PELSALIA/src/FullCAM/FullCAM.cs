@@ -101,8 +101,7 @@ namespace PELSALIA.FullCAM
             {
                 // Each wrapper getter returns null when the native pointer is zero. The pointer is
                 // cast to uint for that test, so only the low 32 bits are compared.
-                var instance = (uint)_doc->MetaData;
-                return instance != uint.MinValue ? new PELSALIA.FullCAM.MetaData(_doc->MetaData) : null;
+                return (uint)_doc->MetaData != uint.MinValue ? new PELSALIA.FullCAM.MetaData(_doc->MetaData) : null;
             }
         }
 		public unsafe bool IsReady
@@ -118,15 +117,13 @@ namespace PELSALIA.FullCAM
 		/// </summary>
 		public unsafe bool Save(Stream outStream)
 		{
-			BinaryWriter outStrm = null;
-
 			/* Save documents */
 			DocDoSave(_doc);
 
             var marshMot = DataTransfer.marshMot;
 			var buffer = new byte[marshMot->dataLength];
 			Marshal.Copy(marshMot->data, buffer, 0, marshMot->dataLength);
-            outStrm = new BinaryWriter(outStream);
+            var outStrm = new BinaryWriter(outStream);
 			outStrm.Write(buffer);
 			outStrm.Close();
 
@@ -139,8 +136,7 @@ namespace PELSALIA.FullCAM
 		/// </summary>
 		public unsafe bool PrepareEvents()
 		{
-			Doc* doc = _doc;
-			return EventQSchedule(doc->inputEvents, doc, false, false);
+			return EventQSchedule(_doc->inputEvents, _doc, false, false);
 		}
         /// <summary>
         /// Returns null when the model check fails. On success the returned OutputSet points into
@@ -153,18 +149,17 @@ namespace PELSALIA.FullCAM
             {
                 /* Simulation of document "_doc" run */
                 DocDoRunXInner(_doc);
-                Doc* doc = _doc;
-                return new OutputSet(doc, doc->outSetRes.outSet);
+                return new OutputSet(_doc, _doc->outSetRes.outSet);
             }
 
-            return (PELSALIA.FullCAM.OutputSet)(null);
+            return null;
         }
         #endregion
 
         #region Public Destructor
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose(bool b)
+        protected virtual void Dispose(bool disposing)
         {
             this.ReleaseDoc();
         }
@@ -186,15 +181,15 @@ namespace PELSALIA.FullCAM
         /// </summary>
         public SpaDocument()
         {
-            bool b = false;
+            bool constructed = false;
             try
             {
                 this.NewBlankDoc(FileT.ftSD);
-                b = true;
+                constructed = true;
             }
             finally
             {
-                if (!b)
+                if (!constructed)
                 {
                     this.Dispose(true);
                 }
@@ -206,20 +201,18 @@ namespace PELSALIA.FullCAM
         {
             get
             {
-                var instance = (uint)_doc->tileDoc;
-                return instance != uint.MinValue
+                return (uint)_doc->tileDoc != uint.MinValue
                            ? new SpatialTile(_doc->tileDoc)
-                           : (SpatialTile)(null);
+                           : null;
             }
         }
         public unsafe PELSALIA.FullCAM.OutWinSet SpaOutputWindowSet
         {
             get
             {
-                Doc* doc = _doc;
                 // outWinSetExists is the native flag for the output window set. When it is zero no
                 // wrapper is made.
-                return doc->outWinSetExists != 0 ? new OutWinSet(doc->outWinSet) : (OutWinSet)null;
+                return _doc->outWinSetExists != 0 ? new OutWinSet(_doc->outWinSet) : null;
             }
         }
     }
@@ -286,16 +279,16 @@ namespace PELSALIA.FullCAM
         /// </summary>
         public PlotDocument()
         {
-            bool b = false;
+            bool constructed = false;
             try
             {
                 this.NewBlankDoc(FileT.ftPD);
                 this.Initialize();
-                b = true;
+                constructed = true;
             }
             finally
             {
-                if (!b)
+                if (!constructed)
                 {
                     this.Dispose(true);
                 }
@@ -307,38 +300,34 @@ namespace PELSALIA.FullCAM
         {
             get
             {
-                var instance = (uint)_doc->timing;
-                return instance != uint.MinValue
+                return (uint)_doc->timing != uint.MinValue
                            ? new Timing(_doc->timing)
-                           : (Timing)(null);
+                           : null;
             }
         }
         public unsafe PELSALIA.FullCAM.Build DataBuilder
         {
             get
             {
-                var instance = (uint)_doc->build;
-                return instance != uint.MinValue
+                return (uint)_doc->build != uint.MinValue
                            ? new Build(_doc->build)
-                           : (Build)(null);
+                           : null;
             }
         }
         public unsafe SiteData Site
         {
             get
             {
-                var instance = (uint)_doc->siteData;
-                return instance != uint.MinValue
+                return (uint)_doc->siteData != uint.MinValue
                            ? new SiteData(_doc->siteData)
-                           : (SiteData)(null);
+                           : null;
             }
         }
         public unsafe SpeciesSet SpeciesSet
         {
             get
             {
-                var instance = (uint)_doc->speciesSet;
-                return instance != uint.MinValue
+                return (uint)_doc->speciesSet != uint.MinValue
                            ? new SpeciesSet(_doc->speciesSet)
                            : null;
             }
@@ -348,10 +337,9 @@ namespace PELSALIA.FullCAM
         {
             get
             {
-                var instance = (uint)_doc->initConds;
-                return instance != uint.MinValue
+                return (uint)_doc->initConds != uint.MinValue
                            ? new InitialConditions(_doc->initConds)
-                           : (InitialConditions)(null);
+                           : null;
             }
         }
 
@@ -359,11 +347,9 @@ namespace PELSALIA.FullCAM
         {
             get
             {
-                Doc* doc = _doc;
-                var instance = (uint)doc->inputEvents;
-                return instance != uint.MinValue
-                           ? new EventQueue(doc, doc->inputEvents)
-                           : (EventQueue)(null);
+                return (uint)_doc->inputEvents != uint.MinValue
+                           ? new EventQueue(_doc, _doc->inputEvents)
+                           : null;
             }
         }
     }
@@ -439,8 +425,7 @@ namespace PELSALIA.FullCAM
         {
             get
             {
-                OutSet* outSet = _outSet;
-                return (outSet != null ? new Timing(&outSet->timingMem) : null);
+                return (_outSet != null ? new Timing(&_outSet->timingMem) : null);
             }
         }
         #endregion
@@ -542,9 +527,8 @@ namespace PELSALIA.FullCAM
             /// </summary>
             public virtual bool MoveNext()
             {
-                var cursor = _cursor;
-                if (cursor < _arr.Length)
-                    _cursor = cursor + 1;
+                if (_cursor < _arr.Length)
+                    _cursor++;
 
                 return _cursor != _arr.Length;
             }
@@ -562,9 +546,8 @@ namespace PELSALIA.FullCAM
                 // reached; otherwise it throws InvalidOperationException.
                 get
                 {
-                    var cursor = _cursor;
-                    if ((cursor >= 0) && (cursor != _arr.Length))
-                        return _arr[cursor];
+                    if ((_cursor >= 0) && (_cursor != _arr.Length))
+                        return _arr[_cursor];
                     else
                         throw new InvalidOperationException();
                 }
@@ -573,7 +556,7 @@ namespace PELSALIA.FullCAM
             #endregion
             #region Public Destructor
 
-            protected virtual void Dispose(bool b)
+            protected virtual void Dispose(bool disposing)
             {
             }
 
@@ -627,9 +610,8 @@ namespace PELSALIA.FullCAM
 
             public virtual bool MoveNext()
             {
-                var cursor = _cursor;
-                if (cursor < _arr.Length)
-                    _cursor = cursor + 1;
+                if (_cursor < _arr.Length)
+                    _cursor++;
 
                 return _cursor != _arr.Length;
             }
@@ -644,16 +626,15 @@ namespace PELSALIA.FullCAM
             {
                 get
                 {
-                    var cursor = _cursor;
-                    if ((cursor >= 0) && (cursor != _arr.Length))
-                        return _arr[cursor];
+                    if ((_cursor >= 0) && (_cursor != _arr.Length))
+                        return _arr[_cursor];
                     else
                         throw new InvalidOperationException();
                 }
             }
             #endregion
             #region Public Destructor
-            protected virtual void Dispose(bool b)
+            protected virtual void Dispose(bool disposing)
             {
             }
 
@@ -724,7 +705,7 @@ namespace PELSALIA.FullCAM
         /// </summary>
         public virtual unsafe void Add(Event item)
         {
-            EventYearsSet(item._event.op_MemberSelection(), _doc);
+            EventYearsSet(item._event.Get(), _doc);
             EventQAdd(_eventQ, item._event.Release(), AddEventModeT.aemLAST);
         }
         #endregion
@@ -767,19 +748,19 @@ namespace PELSALIA.FullCAM
                 }
                 switch(eventBase->tSpec)
                 {
-                    case 0:
+                    case (int)EventTypeEnum.Thin:
                         return new Thin((global::Thin*)eventBase);
-                    case 1:
+                    case (int)EventTypeEnum.FireEvent:
                         return new FireEvent((global::FirF*)eventBase);
-                    case 6:
+                    case (int)EventTypeEnum.PlnF:
                         return new PlnF((global::PlnF*)eventBase);
-                    case 9:
+                    case (int)EventTypeEnum.FFrc:
                         return new FFrc((global::FFrc*)eventBase);
-                    case 12:
+                    case (int)EventTypeEnum.TmtF:
                         return new TmtF((global::TmtF*)eventBase);
-                    case 13:
+                    case (int)EventTypeEnum.Chop:
                         return new Chop((global::Chop*)eventBase);
-                    case 14:
+                    case (int)EventTypeEnum.Term:
                         return new Term((global::Term*)eventBase);
                     default:
                         throw new Exception("Invalid SpecT enumeration value");
@@ -791,31 +772,31 @@ namespace PELSALIA.FullCAM
         /// </summary>
 		public unsafe EventTypeEnum EventType
 		{
-            get { return (EventTypeEnum)_event.op_MemberSelection()->tSpec; }
+            get { return (EventTypeEnum)_event.Get()->tSpec; }
             // Changes only the tag. The native struct keeps its layout, so the new type has to
             // match the event's actual kind.
-            set { _event.op_MemberSelection()->tSpec = (int)value; }
+            set { _event.Get()->tSpec = (int)value; }
 		}
         public unsafe bool IsOn
         {
             [return: MarshalAs(UnmanagedType.U1)]
-			get{return _event.op_MemberSelection()->on;}
+			get{return _event.Get()->on;}
             [param: MarshalAs(UnmanagedType.U1)]
-			set{_event.op_MemberSelection()->on = value;}
+			set{_event.Get()->on = value;}
         }
 		public unsafe ValueType EventDate
 		{
-			get{return _event.op_MemberSelection()->eventDate.AsDateTime();}
-			set{_event.op_MemberSelection()->eventDate = ((DateTime)value).AsCalDate();}
+			get{return _event.Get()->eventDate.AsDateTime();}
+			set{_event.Get()->eventDate = ((DateTime)value).AsCalDate();}
 		}
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose(bool b)
+        protected virtual void Dispose(bool disposing)
         {
             // The handle is disposed only on an explicit Dispose. On finalization the native event
             // is left alone, because it may already belong to a queue.
-            if (b)
+            if (disposing)
             {
-                ((IDisposable)_event).Dispose();
+                _event.Dispose();
             }
             }
         public void Dispose()
@@ -834,15 +815,15 @@ namespace PELSALIA.FullCAM
         /// </summary>
         public unsafe PlnF() : base(EventOneDefault(EventT.etPLNF, EventQT.eqINPUT), false)
         {
-            bool b = false;
+            bool constructed = false;
             try
             {
                 _plnF = (global::PlnF*)_event.Get();
-                b = true;
+                constructed = true;
             }
             finally
             {
-                if (!b)
+                if (!constructed)
                     this.Dispose(true);
             }
         }
@@ -909,15 +890,15 @@ namespace PELSALIA.FullCAM
         private unsafe global::FFrc* _fFrc;
         public unsafe FFrc() : base(EventOneDefault(EventT.etFFRC, EventQT.eqINPUT), false)
         {
-            bool b = false;
+            bool constructed = false;
             try
             {
                 _fFrc = (global::FFrc*)_event.Get();
-                b = true;
+                constructed = true;
             }
             finally
             {
-                if (!b)
+                if (!constructed)
                     this.Dispose(true);
             }
         }
@@ -939,15 +920,15 @@ namespace PELSALIA.FullCAM
         private unsafe global::TmtF* _tmtF;
         public unsafe TmtF() : base(EventOneDefault(EventT.etTMTF, EventQT.eqINPUT), false)
         {
-            bool b = false;
+            bool constructed = false;
             try
             {
                 _tmtF = (global::TmtF*)_event.Get();
-                b = true;
+                constructed = true;
             }
             finally
             {
-                if (!b)
+                if (!constructed)
                     this.Dispose(true);
             }
         }

@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using DotNetDataConversions;
 
 namespace PELSALIA.FullCAM {
     /// <summary>
@@ -8,7 +7,7 @@ namespace PELSALIA.FullCAM {
     public class SiteData { [DebuggerBrowsable(DebuggerBrowsableState.Never)] private unsafe Site* _site;
 
         internal unsafe SiteData(Site* site) {
-            _site = (Site*)site;
+            _site = site;
         }
 
         public unsafe TimeSeries ForestProductivity {

@@ -1,4 +1,3 @@
-using DotNetDataConversions;
 using Debug = System.Diagnostics.Debug;
 
 namespace PELSALIA.FullCAM {
@@ -8,7 +7,7 @@ namespace PELSALIA.FullCAM {
     public class SpatialInput { internal unsafe SIn* _sin;
 
         internal unsafe SpatialInput(SIn* sin) {
-            _sin = (SIn*)sin;
+            _sin = sin;
         }
 
         public unsafe InputTypeEnum InputType {

@@ -28,8 +28,7 @@ namespace PELSALIA.FullCAM
 		{
 			if (specBase == null) return null;
 
-			var speciesType = specBase->speciesType;
-			switch (speciesType)
+			switch (specBase->speciesType)
 			{
 				// Only the forest type is handled here. Any other SpecT value throws, so a new
 				// native species type needs a case added before it can be wrapped.
@@ -47,29 +46,29 @@ namespace PELSALIA.FullCAM
 		/// </summary>
 		public unsafe SpeciesTypeEnum SpeciesType
 		{
-			get { return (SpeciesTypeEnum)_spec.op_MemberSelection()->speciesType; }
-			set { _spec.op_MemberSelection()->speciesType = (SpecT)value; }
+			get { return (SpeciesTypeEnum)_spec.Get()->speciesType; }
+			set { _spec.Get()->speciesType = (SpecT)value; }
 		}
 
 
 		public unsafe string Name
 		{
-			get { return NativeText.Get(_spec.op_MemberSelection()->name); }
-			set { NativeText.Set(ref _spec.op_MemberSelection()->name, value); }
+			get { return NativeText.Get(_spec.Get()->name); }
+			set { NativeText.Set(ref _spec.Get()->name, value); }
 		}
 
 
 		public unsafe GrowthModeEnum GrowthMode
 		{
-			get { return (GrowthModeEnum)_spec.op_MemberSelection()->growthMode; }
-			set { _spec.op_MemberSelection()->growthMode = (int)value; }
+			get { return (GrowthModeEnum)_spec.Get()->growthMode; }
+			set { _spec.Get()->growthMode = (int)value; }
 		}
 
 
 		public unsafe AgeIndexTypeEnum AgeIndex
 		{
-			get { return (AgeIndexTypeEnum)_spec.op_MemberSelection()->ageIndex; }
-			set { _spec.op_MemberSelection()->ageIndex = (int)value; }
+			get { return (AgeIndexTypeEnum)_spec.Get()->ageIndex; }
+			set { _spec.Get()->ageIndex = (int)value; }
 		}
 
 
@@ -84,15 +83,15 @@ namespace PELSALIA.FullCAM
 		/// interrupted by a thread abort.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose(bool b)
+		protected virtual void Dispose(bool disposing)
 		{
 			try
 			{
 			}
 			finally
 			{
-				// The handle is disposed only on the explicit Dispose path, not when b is false.
-				if (b)
+				// The handle is disposed only on the explicit Dispose path, not when disposing is false.
+				if (disposing)
 				{
 					_spec.Dispose();
 				}

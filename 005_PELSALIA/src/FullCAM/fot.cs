@@ -13,7 +13,7 @@ namespace PELSALIA.FullCAM {
     public sealed partial class Fot : IList<double?> { [DebuggerBrowsable(DebuggerBrowsableState.Never)] private unsafe global::Fot* _fot;
 
         internal unsafe Fot(global::Fot* fot) {
-            _fot = (global::Fot*)fot;
+            _fot = fot;
         }
 
 
@@ -89,28 +89,25 @@ namespace PELSALIA.FullCAM {
                 _cursor = -1;
             }
             public virtual bool MoveNext() {
-                var arr = _arr;
                 // Stops at Length so further MoveNext calls stay false without overflowing the
                 // cursor.
-                if (_cursor < arr.Length) { _cursor += 1; }
-                return _cursor != arr.Length;
+                if (_cursor < _arr.Length) { _cursor += 1; }
+                return _cursor != _arr.Length;
             }
             public virtual object Current { get { return ((IEnumerator<double?>)this).Current; } }
             double? IEnumerator<double?>.Current {
                 get {
-                    int cursor = _cursor;
                     // Throws before the first MoveNext and after the end, matching the IEnumerator
                     // contract.
-                    if ((cursor >= 0)) {
-                        var arr = _arr;
-                        if ((cursor != arr.Length)) {
-                            return arr[cursor];
+                    if ((_cursor >= 0)) {
+                        if ((_cursor != _arr.Length)) {
+                            return _arr[_cursor];
                         }
                     }
                     throw new InvalidOperationException();
                 }
             }
-            protected virtual void Dispose(bool b) {
+            protected virtual void Dispose(bool disposing) {
             }
             public void Dispose() {
                 Dispose(true);

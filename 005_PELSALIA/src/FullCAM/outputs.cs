@@ -9,7 +9,7 @@ namespace PELSALIA.FullCAM {
     public class OutWin { internal unsafe global::OutWin* _outWin;
 
         internal unsafe OutWin(global::OutWin* outWin) {
-            _outWin = (global::OutWin*)outWin;
+            _outWin = outWin;
         }
 
 
@@ -23,7 +23,7 @@ namespace PELSALIA.FullCAM {
     public class OutWinSet : ICollection<OutWin> { private unsafe global::OutWinSet* _outWinSet;
 
         internal unsafe OutWinSet(global::OutWinSet* outWinSet) {
-            _outWinSet = (global::OutWinSet*)outWinSet;
+            _outWinSet = outWinSet;
         }
 
 
@@ -90,27 +90,24 @@ namespace PELSALIA.FullCAM {
                 _cursor = -1;
             }
             public virtual bool MoveNext() {
-                var arr = _arr;
                 // The cursor stops at Length, so calling MoveNext after the end keeps returning
                 // false.
-                if (_cursor < arr.Length) { _cursor += 1; }
-                return _cursor != arr.Length;
+                if (_cursor < _arr.Length) { _cursor += 1; }
+                return _cursor != _arr.Length;
             }
             public virtual object Current { get { return ((IEnumerator<OutWin>)this).Current; } }
             OutWin IEnumerator<OutWin>.Current {
                 get {
-                    int cursor = _cursor;
                     // Reading Current before the first MoveNext or after the end throws.
-                    if ((cursor >= 0)) {
-                        var arr = _arr;
-                        if ((cursor != arr.Length)) {
-                            return arr[cursor];
+                    if ((_cursor >= 0)) {
+                        if ((_cursor != _arr.Length)) {
+                            return _arr[_cursor];
                         }
                     }
                     throw new InvalidOperationException();
                 }
             }
-            protected virtual void Dispose(bool b) {
+            protected virtual void Dispose(bool disposing) {
             }
             public void Dispose() {
                 Dispose(true);

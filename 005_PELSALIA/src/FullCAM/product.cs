@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using DotNetDataConversions;
 
 namespace PELSALIA.FullCAM {
     /// <summary>
@@ -9,7 +8,7 @@ namespace PELSALIA.FullCAM {
     public class Product { [DebuggerBrowsable(DebuggerBrowsableState.Never)] unsafe private protected global::Product* _product;
 
         internal unsafe Product(global::Product* product) {
-            _product = (global::Product*)product;
+            _product = product;
         }
 
         /// <summary>

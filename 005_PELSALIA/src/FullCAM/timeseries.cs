@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using DotNetDataConversions;
 
 namespace PELSALIA.FullCAM {
     /// <summary>
@@ -9,7 +8,7 @@ namespace PELSALIA.FullCAM {
     public class TimeSeries { [DebuggerBrowsable(DebuggerBrowsableState.Never)] private unsafe global::TimeSeries* _timeSeries;
 
         internal unsafe TimeSeries(global::TimeSeries* timeSeries) {
-            _timeSeries = (global::TimeSeries*)timeSeries;
+            _timeSeries = timeSeries;
         }
 
         public unsafe InputTypeEnum InputType {
