@@ -1,4 +1,4 @@
-// Server side of the web service stand-in: the contract of 004's INCATService, synchronous only, with the same names and actions.
+// Server side of the web service stand-in: the contract of BRIVARA.WebServices' INCATService, synchronous only, with the same names and actions.
 using System.Collections.Generic;
 using System.ServiceModel;
 using BRIVARA.WebServices.BRIVARAService;

@@ -1,4 +1,4 @@
-// Stand-in for the engine's native core (not to be had): the unqualified native calls the wrapper in 005 makes.
+// Stand-in for the engine's native core (not to be had): the unqualified native calls the wrapper in PELSALIA makes.
 global using static NativeApi;
 using System;
 using System.IO;

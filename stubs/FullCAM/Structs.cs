@@ -1,4 +1,4 @@
-// Stand-in for the engine's native core (not to be had): the plain structs the wrapper in 005 reads and writes.
+// Stand-in for the engine's native core (not to be had): the plain structs the wrapper in PELSALIA reads and writes.
 // They are internal, live in unmanaged memory that never moves (MemOps), and keep the layouts the wrapper relies on.
 using System;
 using System.Runtime.InteropServices;

@@ -10,7 +10,7 @@ using Xunit;
 namespace BRIVARA.Tests
 {
     /// <summary>
-    /// The web-service client (004) through BRIVARAWebServiceProxy, against the service stand-in
+    /// The web-service client (BRIVARA.WebServices) through BRIVARAWebServiceProxy, against the service stand-in
     /// opened in process at the address of the client endpoint in App.config.
     /// </summary>
     [Collection("BRIVARAService stand-in")]
