@@ -51,9 +51,7 @@ namespace PELSALIA.FullCAM
         /// </summary>
         clMax = 0x7FFFFFFF
     }
-}
-namespace PELSALIA.FullCAM
-{
+
     public enum AgeIndexTypeEnum
     {
         MaxAge = 2,
